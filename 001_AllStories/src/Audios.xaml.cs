@@ -1,0 +1,115 @@
+using Firebase.Database;
+using Firebase.Database.Query;
+using Plugin.Connectivity;
+
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace AllStories
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Audios : ContentPage
+    {
+        ObservableCollection<audioStories> poCollection = new ObservableCollection<audioStories>();
+        string full = "";
+        string half = "";
+
+        ObservableCollection<mysterySories> storyCollection = new ObservableCollection<mysterySories>();
+        public Audios()
+        {
+            InitializeComponent();
+        }
+        public async Task<List<audioStories>> getStories()
+        {
+            // Each fetched record is copied field by field into a new audioStories, so only these
+            // four fields reach the list.
+            var colectionOfAnimals = (await new FirebaseClient("https://app-database.example/")
+                .Child("audioStories")
+                .OnceAsync<audioStories>())
+                .Select(item => new audioStories
+                {
+                    audioUrl = item.Object.audioUrl,
+                    authorName = item.Object.authorName,
+                    storyName = item.Object.storyName,
+                   
+                    timeSpan = item.Object.timeSpan
+                }).ToList();
+
+            return colectionOfAnimals;
+        }
+
+        void OnTapGestureRecognizerTappedR(object sender, EventArgs args)
+        {
+            Navigation.PushModalAsync(new AllStories.todayStory(half,full));
+        }
+
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+            // The connection is checked on every appearance, so coming back from the player or the
+            // full story fetches both nodes again.
+            if (CrossConnectivity.Current.IsConnected)
+            {
+                mainstack.IsVisible = true;
+
+
+                var tnytContent = await GetTodayStory();
+
+
+                // Only the first record under "todayStory" is used; an empty node makes this index
+                // throw, and the query order decides which record counts as first.
+                io2.Text = tnytContent[0].halfText + " click here to read full story";
+                // full and half start empty and are filled here, so a tap on the teaser before
+                // this load finishes opens todayStory with empty strings.
+                full = tnytContent[0].fullText;
+                half = tnytContent[0].halfText;
+
+                var Details = await getStories();
+                gridView2.ItemsSource = Details;
+            }
+            else
+            {
+                // Offline, the teaser is hidden, but the list keeps any items from an earlier
+                // load.
+                mainstack.IsVisible = false;
+
+                await DisplayAlert("", "No internet connectivity", "Ok");
+
+            }
+        }
+
+        public async Task<List<todayStory1>> GetTodayStory()
+        {
+            var colectionOfAnimals = (await new FirebaseClient("https://app-database.example/")
+                  .Child("todayStory")
+                  .OnceAsync<todayStory1>())
+                  .Select(item => new todayStory1
+                  {
+                      fullText = item.Object.fullText,
+                      halfText = item.Object.halfText,
+                     
+                      index = item.Object.index
+                  }).ToList();
+
+            return colectionOfAnimals;
+        }
+
+        /// <summary>
+        /// ItemSelected also fires when the selection is cleared, and then SelectedItem is null, so
+        /// this cast leaves story null.
+        /// </summary>
+        private async void gridView2_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        {
+            var story = ((audioStories)e.SelectedItem);
+
+            await Navigation.PushModalAsync(new AllStories.playerPage(story.audioUrl,story.storyName));
+
+        }
+    }
+}

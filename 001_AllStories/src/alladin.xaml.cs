@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using Firebase.Database;
+using Firebase.Database.Query;
+using Newtonsoft.Json;
+using Plugin.Connectivity;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace AllStories
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class alladin : ContentPage
+    {
+        /// <summary>
+        /// Backs the chapter list; each item's index is passed to alladinMainPage when that chapter
+        /// is tapped.
+        /// </summary>
+        ObservableCollection<mysterySories> storyCollection = new ObservableCollection<mysterySories>();
+        /// <summary>
+        /// Cached from the last successful fetch so the teaser tap can open the full story; both
+        /// stay empty until a fetch completes, so an early tap opens todayStory with empty text.
+        /// </summary>
+        private string full = "";
+        private string half = "";
+        public alladin()
+        {
+            InitializeComponent();
+            storyCollection.Add(new mysterySories() { index = 0, storyName = "chapter 1" });
+            storyCollection.Add(new mysterySories() { index = 1, storyName = "chapter 2" });
+            storyCollection.Add(new mysterySories() { index = 2, storyName = "chapter 3" });
+            gridView2.ItemsSource = storyCollection;
+        }
+        /// <summary>
+        /// Bound in XAML to the teaser stack, which is hidden while offline.
+        /// </summary>
+        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        {
+            Navigation.PushModalAsync(new todayStory(half, full));
+        }
+        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        {
+            Navigation.PushModalAsync(new postStory());
+        }
+        /// <summary>
+        /// Runs on every appearance, so returning from a modal page refetches the story and
+        /// rechecks connectivity.
+        /// </summary>
+        protected async override void OnAppearing()
+        {
+            base.OnAppearing();
+            if (CrossConnectivity.Current.IsConnected == true)
+            {
+                mainstack.IsVisible = true;
+                // Only the first returned record is shown; an empty todayStory node makes index 0
+                // throw here.
+                var todayStory = await GetTodayStory();
+                io2.Text = todayStory[0].halfText + " click here to read full story";
+                full = todayStory[0].fullText;
+                half = todayStory[0].halfText;
+            }
+            else
+            {
+                mainstack.IsVisible = false;
+
+                await DisplayAlert("", "No internet connectivity", "Ok");
+
+            }
+        }
+        public async Task<List<todayStory1>> GetTodayStory()
+        {
+
+            var fbclient = (await new FirebaseClient("https://YOUR_FIREBASE_PROJECT.firebaseio.com/")
+              .Child("todayStory")
+              .OnceAsync<todayStory1>()).Select(item => new todayStory1
+              {
+                  fullText = item.Object.fullText,
+                  halfText = item.Object.halfText,
+                  index = item.Object.index,
+              }).ToList();
+            return fbclient;
+        }
+        void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        {
+            mysterySories selectedStory = e.SelectedItem as mysterySories;
+            // SelectedItem is null when the selection is cleared, so the cast result must not be
+            // dereferenced then.
+            Navigation.PushModalAsync(new alladinMainPage(selectedStory.index));
+        }
+
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Firebase.Database;
+using System.Linq;
+using Firebase.Database.Query;
+using Plugin.Connectivity;
+using Plugin.Connectivity.Abstractions;
+
+using System.Collections.ObjectModel;
+using System.Resources;
+
+namespace AllStories
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class favorites : ContentPage
+    {
+        private string full = "";
+        private string half = "";
+        public favorites()
+        {
+            InitializeComponent();
+            // The favorites are read once when the page is built, so changes to the saved files
+            // made later do not appear until a new page is created.
+            getAllFavorties();
+           
+           
+
+        }
+
+        public void getAllFavorties()
+        {
+            ObservableCollection<todayStory1> stories = DependencyService.Get<IFileService>().ReadFiles("storyBook_dj_foxOHQFDINRE185936586");
+           
+                // The empty-list label and the list share grid row 3, so exactly one of them is
+                // shown at a time.
+                if (stories.Count > 0)
+                {
+                    gridView2.ItemsSource = stories;
+                txt2Q.IsVisible = false;
+                gridView2.IsVisible = true;
+
+            }
+                else
+                {
+                txt2Q.IsVisible = true;
+                gridView2.IsVisible = false;
+            }
+          
+        
+        }
+        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        {
+            Navigation.PushModalAsync(new todayStory(half,full));
+        }
+        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        {
+            Navigation.PushModalAsync(new postStory());
+        }
+
+
+        async protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            if (CrossConnectivity.Current.IsConnected)
+            {
+                this.mainstack.IsVisible = true;
+                // posts[0] is whichever child the database returns first, not one picked by index
+                // or date.
+                List<todayStory1> posts = await GetTodayStory();
+                if (posts.Count > 0)
+                {
+                    io2.Text = posts[0].halfText + " click here to read full story";
+                    // full and half stay empty strings until a fetch returns at least one story,
+                    // so a tap before then opens the reading page with empty text.
+                    full = posts[0].fullText;
+                    half = posts[0].halfText;
+                }
+
+            }
+            else
+            {
+                // Offline, the whole featured-story block is hidden, which also removes its tap
+                // target.
+                this.mainstack.IsVisible = false;
+                await this.DisplayAlert("", "No internet connectivity", "Ok");
+            }
+
+
+        }
+
+        public async Task<List<todayStory1>> GetTodayStory()
+        {
+            // Retrieve the Database. We give our URL as a parameter 
+            var database = new FirebaseClient("https://YOUR_FIREBASE_PROJECT.firebaseio.com/");
+
+            // We use the databse "Child" method to select the items we want to fetch 
+            var items = await database.Child("todayStory").OnceAsync<todayStory1>();
+
+            // Only three fields are copied from each snapshot; every other property of todayStory1
+            // keeps its default value.
+            var postedList = items.Select(item => new todayStory1
+            {
+               
+                // Map the database object structure to our item object 
+                fullText = item.Object.fullText,
+                halfText = item.Object.halfText,
+                index = item.Object.index,
+
+
+
+            })
+
+               .ToList(); return postedList;
+        }
+
+        async void ToolBar_Clicked(object sender, EventArgs e)
+        {
+            await Navigation.PushModalAsync(new rate());
+        }
+        void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        {
+            var book = e.SelectedItem; // casting not needed in this .
+
+            // The selected item is never used: every row opens the same text, which is the current
+            // featured story, not the favorite that was tapped.
+            Navigation.PushModalAsync(new favMain(half,full));
+        }
+    }
+}

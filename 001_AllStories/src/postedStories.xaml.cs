@@ -1,0 +1,137 @@
+using Firebase.Database;
+using Firebase.Database.Query;
+using Plugin.Connectivity;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace AllStories
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class postedStories : ContentPage
+    {
+        public postedStories()
+        {
+            InitializeComponent();
+            this.getAllPostStories();
+        }
+        public async Task<List<postedStory>> getStories()
+        {
+            // Reads every child under postedStory in one request, with no paging.
+            var fetchStories = (await new FirebaseClient
+            ("https://stories-db.example/")
+                .Child("postedStory")
+                .OnceAsync<postedStory>()).Select(item =>
+                new postedStory
+                {
+                    fullText = item.Object.fullText,
+                    halfText = item.Object.halfText,
+                    authorName = item.Object.authorName,
+                    ownerName = item.Object.ownerName,
+                    emailId = item.Object.emailId
+                }).ToList();
+            return fetchStories;
+        }
+        ObservableCollection<postedStory> poCollection = new ObservableCollection<postedStory>();
+        /// <summary>
+        /// Runs from the constructor without being awaited, so the list fills after the page is
+        /// already shown, and any fetch error is not returned to the caller.
+        /// </summary>
+        private async void getAllPostStories()
+        {
+            // The connectivity check happens once at load; losing the connection during the fetch
+            // is not checked here.
+            if (CrossConnectivity.Current.IsConnected)
+            {
+                mainstack.IsVisible = true;
+                var fetchStories = await getStories();
+                // Clearing the same collection, rather than replacing it, keeps the bound ListView
+                // in step when the list is reloaded.
+                if (poCollection.Count() > 0)
+                {
+                    poCollection.Clear();
+                }
+
+                foreach (var value in fetchStories)
+                {
+                    // Each story is copied with the label prefixes baked into the text, so
+                    // authorName and ownerName here are display strings, not raw names.
+                    poCollection.Add(new postedStory
+                    {
+                        ownerName = "Posted By:" + value.ownerName,
+                        halfText = value.halfText,
+                        fullText = value.fullText,
+                        authorName = "Author Name:" + value.authorName,
+                        emailId = value.emailId
+                    });
+                }
+                gridView2.ItemsSource = poCollection;
+            }
+            else
+            {
+                mainstack.IsVisible = false;
+                await DisplayAlert("", "No internet connectivity", "Ok");
+            }
+        }
+        string full = "";
+        string half = "";
+        private void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        {
+            Navigation.PushModalAsync(new todayStory(half, full));
+        }
+
+        private void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        {
+            Navigation.PushModalAsync(new postStory());
+        }
+        // Event to get selected cell item.
+        void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        {
+            
+            // The cast yields null when the selection is cleared or holds another type, and the
+            // next line then dereferences it.
+            var selectedcell = e.SelectedItem as postedStory;
+            Navigation.PushModalAsync(new postedStoryMain(selectedcell.fullText));
+        }
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+            if (CrossConnectivity.Current.IsConnected)
+            {
+                mainstack.IsVisible = true;
+                var items = await GetTodayStory();
+                // Only the first record under todayStory feeds the banner; an empty node makes
+                // items[0] throw, and the page awaits this in an async void handler.
+                io2.Text = items[0].halfText+ " click here to read full story";
+                // The banner tap passes these to todayStory, so they stay empty until this load
+                // completes.
+                full = items[0].fullText;
+                half = items[0].halfText;
+            }
+            else
+            {
+                mainstack.IsVisible = false;
+                await DisplayAlert("", "No internet connectivity", "Ok");
+            }
+        }
+        public async Task<List<todayStory1>> GetTodayStory()
+        {
+            var fetchStory = (await new FirebaseClient
+              ("https://stories-db.example/")
+              .Child("todayStory")
+              .OnceAsync<todayStory1>()).Select(item =>
+              new todayStory1
+              {
+                  fullText = item.Object.fullText,
+                  halfText = item.Object.halfText,
+                  index = item.Object.index
+              }).ToList();
+
+            return fetchStory;
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using Android.App;
+using Android.Content;
+using Android.Gms.Ads;
+using Plugin.CurrentActivity;
+using Xamarin.Forms;
+
+namespace AllStories.Droid
+{
+	public class AdmobInterstitial : IAdmobInterstitial
+	{
+
+		InterstitialAd _ad;
+
+		/// <summary>
+		/// Each call builds and loads a new ad, replacing the earlier one; the listener shows it
+		/// once loading finishes.
+		/// </summary>
+		public void Show(string adUnit)
+		{
+			var context = Android.App.Application.Context;
+        	_ad = new InterstitialAd(context);
+            _ad.AdUnitId = adUnit;
+            var listener = new InterstitialAdListener(_ad);
+            listener.OnAdLoaded();
+            _ad.AdListener = listener;
+            var requestbuilder = new AdRequest.Builder();
+            _ad.LoadAd(requestbuilder.Build());
+		}
+	}
+
+	public class InterstitialAdListener : AdListener
+	{
+		readonly InterstitialAd _ad;
+
+		public InterstitialAdListener(InterstitialAd ad)
+		{
+			_ad = ad;
+		}
+
+		public override void OnAdLoaded()
+		{
+			base.OnAdLoaded();
+		    // Shows only when loading succeeded.
+		    if (_ad.IsLoaded)
+		    {
+		        _ad.Show();
+		    }
+
+		}
+	}
+}
