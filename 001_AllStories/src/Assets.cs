@@ -10,7 +10,7 @@ namespace AllStories
     public class todayStory1
     {
         public string halfText { get; set; }
-        public int index { get; set; }
+        public string index { get; set; }
         public string fullText { get; set; }
         public string videoLink { get; set; }
     }
@@ -19,10 +19,15 @@ namespace AllStories
         public string fileName { get; set; }
         public string content { get; set; }
     }
-    public class mysterySories
+    /// <summary>
+    /// Shape of one node under "audioStories" in the Firebase database.
+    /// </summary>
+    public class audioStories
     {
+        public string audioUrl { get; set; }
+        public string authorName { get; set; }
         public string storyName { get; set; }
-        public int index { get; set; }
+        public string timeSpan { get; set; }
     }
     /// <summary>
     /// Request body for a reader-submitted story.

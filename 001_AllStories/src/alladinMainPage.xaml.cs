@@ -3,20 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace AllStories
 {
-    /// <summary>
-    /// This type holds only strings, so index is text here, unlike the int index the page
-    /// constructor takes. No code in this file creates or reads it.
-    /// </summary>
-    public class todayStory1
-    {
-        /// <summary>
-        /// fullText, halfText and index have no default, so each is null until set.
-        /// </summary>
-        public string fullText { get; set; }
-        public string halfText { get; set; }
-        public string index { get; set; }
-    }
-
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class alladinMainPage : ContentPage
     {

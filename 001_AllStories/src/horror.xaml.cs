@@ -125,9 +125,9 @@ namespace AllStories
             // the next line.
             var  item = e.SelectedItem as mysterySories;
             
-            // The index is what emotionMain receives, so each index must match the position that
+            // The index is what horrorMain receives, so each index must match the position that
             // page expects for that story.
-            Navigation.PushModalAsync(new emotionMain(item.index));
+            Navigation.PushModalAsync(new horrorMain(item.index));
         }
 
         private async void ToolBar_Clicked(object sender, EventArgs e)

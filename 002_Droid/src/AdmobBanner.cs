@@ -1,3 +1,4 @@
+using AllStories;
 using AllStories.Droid;
 using Android.Gms.Ads;
 using Xamarin.Forms;

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using AllStories.Droid;
+using AndroidLauncher;
+using FirebaseServer;
+using Plugin.Connectivity;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AllStories.Tests
+{
+    /// <summary>
+    /// The app as a user runs it: the stand-in server on a free loopback port, seeded for the test,
+    /// a fresh documents folder, and MainActivity started by the launcher. Taps are what Forms'
+    /// own controls do on one; each is followed by running the main thread until idle.
+    /// </summary>
+    sealed class RunningApp : IDisposable
+    {
+        readonly string home = Directory.CreateTempSubdirectory("allstories").FullName;
+        readonly string previousHome = Environment.GetEnvironmentVariable("HOME");
+
+        public RunningApp(bool offline = false, string seed = null)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Server = new DatabaseServer(port, seed ?? File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json")));
+            Environment.SetEnvironmentVariable("FIREBASE_DATABASE_EMULATOR_HOST", "127.0.0.1:" + port);
+            Environment.SetEnvironmentVariable("HOME", home);
+            CrossConnectivity.SwitchedOff = offline;
+            Launcher.Launch(typeof(MainActivity).Assembly);
+        }
+
+        public DatabaseServer Server { get; }
+
+        public string StoryFolder => Path.Combine(home, "Documents", "storyBook_dalnovanOHQFDINRE185936586");
+
+        public static MasterDetailPage Root => (MasterDetailPage)Application.Current.MainPage;
+
+        public static Page Shown => Screen.Page;
+
+        public static IEnumerable<Element> All(Element root)
+        {
+            return new[] { root }.Concat(((IElementController)root).LogicalChildren.SelectMany(All));
+        }
+
+        public static IEnumerable<T> Find<T>(Element root = null) where T : Element
+        {
+            return All(root ?? Shown).OfType<T>().Where(e => !(e is VisualElement v) || v.IsVisible);
+        }
+
+        public static Label LabelWith(string text, Element root = null)
+        {
+            return Find<Label>(root).First(l => l.Text != null && l.Text.Contains(text));
+        }
+
+        /// <summary>
+        /// A tap on the view, taken by the nearest view that recognizes taps, as on a phone.
+        /// </summary>
+        public static void Tap(View view)
+        {
+            while (!view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+            {
+                view = (View)view.Parent;
+            }
+            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
+            MainThread.RunUntilIdle();
+        }
+
+        public static void OpenMenuEntry(string text)
+        {
+            Root.IsPresented = true;
+            Tap(LabelWith(text, Root.Master));
+        }
+
+        public static void Click(string text)
+        {
+            ((IButtonController)Find<Button>().First(b => b.Text == text)).SendClicked();
+            MainThread.RunUntilIdle();
+        }
+
+        public static IList<object> Rows => Find<ListView>().Single().ItemsSource.Cast<object>().ToList();
+
+        public static void Select(int row)
+        {
+            Find<ListView>().Single().SelectedItem = Rows[row];
+            MainThread.RunUntilIdle();
+        }
+
+        /// <summary>
+        /// Android's back button on the page shown modally.
+        /// </summary>
+        public static void Back()
+        {
+            Shown.SendBackButtonPressed();
+            MainThread.RunUntilIdle();
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+            CrossConnectivity.SwitchedOff = false;
+            Environment.SetEnvironmentVariable("HOME", previousHome);
+            Directory.Delete(home, true);
+        }
+    }
+}
