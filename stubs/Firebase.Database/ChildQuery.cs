@@ -1,9 +1,11 @@
 // Stand-in for the FirebaseDatabase.net client: a path in the database, read with GET and added
 // to with POST in the Realtime Database REST form (<path>/.json).
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 
@@ -24,9 +26,7 @@ namespace Firebase.Database.Query
         /// </summary>
         public async Task<IReadOnlyCollection<FirebaseObject<T>>> OnceAsync<T>()
         {
-            var response = await http.GetAsync(url + "/.json");
-            response.EnsureSuccessStatusCode();
-            var node = JToken.Parse(await response.Content.ReadAsStringAsync()) as JObject;
+            var node = JToken.Parse(await Send(() => http.GetAsync(url + "/.json"))) as JObject;
             if (node == null)
             {
                 return new List<FirebaseObject<T>>();
@@ -39,10 +39,28 @@ namespace Firebase.Database.Query
         /// </summary>
         public async Task<FirebaseObject<string>> PostAsync(string json)
         {
-            var response = await http.PostAsync(url + "/.json", new StringContent(json, Encoding.UTF8, "application/json"));
-            response.EnsureSuccessStatusCode();
-            var key = (string)JObject.Parse(await response.Content.ReadAsStringAsync())["name"];
+            var key = (string)JObject.Parse(await Send(() => http.PostAsync(url + "/.json", new StringContent(json, Encoding.UTF8, "application/json"))))["name"];
             return new FirebaseObject<string>(key, json);
+        }
+
+        /// <summary>
+        /// A request in flight counts as outstanding work of the context that sent it, so a UI
+        /// thread knows that it is not idle yet.
+        /// </summary>
+        static async Task<string> Send(Func<Task<HttpResponseMessage>> request)
+        {
+            var context = SynchronizationContext.Current;
+            context?.OperationStarted();
+            try
+            {
+                var response = await request();
+                response.EnsureSuccessStatusCode();
+                return await response.Content.ReadAsStringAsync();
+            }
+            finally
+            {
+                context?.OperationCompleted();
+            }
         }
     }
 }

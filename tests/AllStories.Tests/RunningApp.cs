@@ -70,28 +70,28 @@ namespace AllStories.Tests
             {
                 view = (View)view.Parent;
             }
-            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
-            MainThread.RunUntilIdle();
+            MainThread.RunUntilIdle(() => view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view));
         }
 
         public static void OpenMenuEntry(string text)
         {
-            Root.IsPresented = true;
+            MainThread.RunUntilIdle(() => Root.IsPresented = true);
             Tap(LabelWith(text, Root.Master));
         }
 
         public static void Click(string text)
         {
-            ((IButtonController)Find<Button>().First(b => b.Text == text)).SendClicked();
-            MainThread.RunUntilIdle();
+            var button = Find<Button>().First(b => b.Text == text);
+            MainThread.RunUntilIdle(() => ((IButtonController)button).SendClicked());
         }
 
         public static IList<object> Rows => Find<ListView>().Single().ItemsSource.Cast<object>().ToList();
 
         public static void Select(int row)
         {
-            Find<ListView>().Single().SelectedItem = Rows[row];
-            MainThread.RunUntilIdle();
+            var list = Find<ListView>().Single();
+            var item = Rows[row];
+            MainThread.RunUntilIdle(() => list.SelectedItem = item);
         }
 
         /// <summary>
@@ -99,8 +99,8 @@ namespace AllStories.Tests
         /// </summary>
         public static void Back()
         {
-            Shown.SendBackButtonPressed();
-            MainThread.RunUntilIdle();
+            var page = Shown;
+            MainThread.RunUntilIdle(() => page.SendBackButtonPressed());
         }
 
         public void Dispose()
