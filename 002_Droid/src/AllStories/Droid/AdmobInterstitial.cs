@@ -1,8 +1,11 @@
+using AllStories.Droid;
 using Android.App;
 using Android.Content;
 using Android.Gms.Ads;
 using Plugin.CurrentActivity;
 using Xamarin.Forms;
+
+[assembly: Dependency(typeof(AdmobInterstitial))]
 
 namespace AllStories.Droid
 {
