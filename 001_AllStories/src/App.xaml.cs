@@ -6,6 +6,11 @@ namespace AllStories
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class App : Application
     {
+        /// <summary>
+        /// The one Firebase database that every page reads and writes.
+        /// </summary>
+        public const string FirebaseUrl = "https://YOUR_FIREBASE_PROJECT.firebaseio.com/";
+
         public App ()
         {
             InitializeComponent();

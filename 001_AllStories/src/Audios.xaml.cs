@@ -29,7 +29,7 @@ namespace AllStories
         {
             // Each fetched record is copied field by field into a new audioStories, so only these
             // four fields reach the list.
-            var colectionOfAnimals = (await new FirebaseClient("https://app-database.example/")
+            var colectionOfAnimals = (await new FirebaseClient(App.FirebaseUrl)
                 .Child("audioStories")
                 .OnceAsync<audioStories>())
                 .Select(item => new audioStories
@@ -86,7 +86,7 @@ namespace AllStories
 
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            var colectionOfAnimals = (await new FirebaseClient("https://app-database.example/")
+            var colectionOfAnimals = (await new FirebaseClient(App.FirebaseUrl)
                   .Child("todayStory")
                   .OnceAsync<todayStory1>())
                   .Select(item => new todayStory1

@@ -63,7 +63,7 @@ namespace AllStories
         /// </summary>
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            return (await new FirebaseClient("https://tales-db.example/")
+            return (await new FirebaseClient(App.FirebaseUrl)
                 .Child("todayStory")
                 .OnceAsync<todayStory1>()).Select(item => new todayStory1
                 {

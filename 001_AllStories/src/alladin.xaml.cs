@@ -73,7 +73,7 @@ namespace AllStories
         public async Task<List<todayStory1>> GetTodayStory()
         {
 
-            var fbclient = (await new FirebaseClient("https://YOUR_FIREBASE_PROJECT.firebaseio.com/")
+            var fbclient = (await new FirebaseClient(App.FirebaseUrl)
               .Child("todayStory")
               .OnceAsync<todayStory1>()).Select(item => new todayStory1
               {

@@ -131,7 +131,7 @@ namespace AllStories
         {
             // OnceAsync reads every child of "todayStory" in one request and does not keep
             // listening for later changes.
-            return (await new FirebaseClient("https://YOUR_FIREBASE_PROJECT.firebaseio.com/")
+            return (await new FirebaseClient(App.FirebaseUrl)
          .Child("todayStory")
          .OnceAsync<todayStory1>()).Select(item => new todayStory1
          {

@@ -94,7 +94,7 @@ namespace AllStories
         public async Task<List<todayStory1>> GetTodayStory()
         {
             // Retrieve the Database. We give our URL as a parameter 
-            var database = new FirebaseClient("https://YOUR_FIREBASE_PROJECT.firebaseio.com/");
+            var database = new FirebaseClient(App.FirebaseUrl);
 
             // We use the databse "Child" method to select the items we want to fetch 
             var items = await database.Child("todayStory").OnceAsync<todayStory1>();

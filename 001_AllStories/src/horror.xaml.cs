@@ -190,7 +190,7 @@ namespace AllStories
             // A new client is created on every call; OnceAsync reads the "todayStory" node a
             // single time without listening for changes.
             return (await new FirebaseClient(
-             "https://your-project-id.firebaseio.com/")
+             App.FirebaseUrl)
              .Child("todayStory")
              .OnceAsync<todayStory1>()).Select(item => new todayStory1
              {

@@ -92,7 +92,7 @@ namespace AllStories
         /// </summary>
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            var items = (await new FirebaseClient("https://stories-db.example/")
+            var items = (await new FirebaseClient(App.FirebaseUrl)
       .Child("todayStory")
       .OnceAsync<todayStory1>()).Select(item =>
       new todayStory1

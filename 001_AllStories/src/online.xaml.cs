@@ -23,7 +23,7 @@ namespace AllStories
         /// One client serves both database reads on this page. Each read is rooted at this base URL
         /// plus the child node name ("todayStory" or "books").
         /// </summary>
-        FirebaseClient firebase = new FirebaseClient("https://storybook-db.example/");
+        FirebaseClient firebase = new FirebaseClient(App.FirebaseUrl);
         /// <summary>
         /// Builds the page and starts loading the story list. The featured story is loaded
         /// separately, each time the page appears.

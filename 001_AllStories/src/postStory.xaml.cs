@@ -38,7 +38,7 @@ namespace AllStories
                         await DisplayAlert("Alert", "Please enter valid email id", "Ok");
                         return;
                     }
-                    var firebase = new Firebase.Database.FirebaseClient("https://sample-project.firebaseio.example/");
+                    var firebase = new Firebase.Database.FirebaseClient(App.FirebaseUrl);
                     // The title is stored as halfText.
                     var jsonData = JsonConvert.SerializeObject(new postedStory { authorName = employeeText.Text, ownerName = employeePhoneText.Text, halfText= employeeEmail1.Text, emailId= employeeEmail.Text, fullText= employeePhoneText1.Text });
                     await firebase.Child("postedStory").PostAsync(jsonData);

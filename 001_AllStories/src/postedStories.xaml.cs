@@ -23,7 +23,7 @@ namespace AllStories
         {
             // Reads every child under postedStory in one request, with no paging.
             var fetchStories = (await new FirebaseClient
-            ("https://stories-db.example/")
+            (App.FirebaseUrl)
                 .Child("postedStory")
                 .OnceAsync<postedStory>()).Select(item =>
                 new postedStory
@@ -121,7 +121,7 @@ namespace AllStories
         public async Task<List<todayStory1>> GetTodayStory()
         {
             var fetchStory = (await new FirebaseClient
-              ("https://stories-db.example/")
+              (App.FirebaseUrl)
               .Child("todayStory")
               .OnceAsync<todayStory1>()).Select(item =>
               new todayStory1

@@ -77,7 +77,7 @@ namespace AllStories
         }
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            return (await new FirebaseClient("https://app-database.example/")
+            return (await new FirebaseClient(App.FirebaseUrl)
                  .Child("todayStory")
                  .OnceAsync<todayStory1>()).Select(item => new todayStory1
                  {

@@ -96,7 +96,7 @@ namespace AllStories
         /// </summary>
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            var todayStoryC = (await new FirebaseClient("https://tales-db.example/")
+            var todayStoryC = (await new FirebaseClient(App.FirebaseUrl)
                           .Child("todayStory")
                           .OnceAsync<todayStory1>()).Select(item => new todayStory1
                           {

@@ -15,10 +15,12 @@ namespace Firebase.Database.Query
     {
         static readonly HttpClient http = new HttpClient();
         readonly string url;
+        readonly string query;
 
-        internal ChildQuery(string url)
+        internal ChildQuery(string url, string query)
         {
             this.url = url;
+            this.query = query;
         }
 
         /// <summary>
@@ -26,7 +28,7 @@ namespace Firebase.Database.Query
         /// </summary>
         public async Task<IReadOnlyCollection<FirebaseObject<T>>> OnceAsync<T>()
         {
-            var node = JToken.Parse(await Send(() => http.GetAsync(url + "/.json"))) as JObject;
+            var node = JToken.Parse(await Send(() => http.GetAsync(url + "/.json" + query))) as JObject;
             if (node == null)
             {
                 return new List<FirebaseObject<T>>();
@@ -39,7 +41,7 @@ namespace Firebase.Database.Query
         /// </summary>
         public async Task<FirebaseObject<string>> PostAsync(string json)
         {
-            var key = (string)JObject.Parse(await Send(() => http.PostAsync(url + "/.json", new StringContent(json, Encoding.UTF8, "application/json"))))["name"];
+            var key = (string)JObject.Parse(await Send(() => http.PostAsync(url + "/.json" + query, new StringContent(json, Encoding.UTF8, "application/json"))))["name"];
             return new FirebaseObject<string>(key, json);
         }
 

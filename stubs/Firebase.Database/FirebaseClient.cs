@@ -9,19 +9,26 @@ namespace Firebase.Database
     {
         readonly string baseUrl;
 
+        readonly string query = "";
+
         /// <summary>
         /// With FIREBASE_DATABASE_EMULATOR_HOST=host:port set, requests go to http://host:port
-        /// instead of the given address, as Firebase's own clients do.
+        /// instead of the given address, naming the database by its namespace (the first part of
+        /// the address's host), as Firebase's own clients do.
         /// </summary>
         public FirebaseClient(string baseUrl)
         {
             var emulator = Environment.GetEnvironmentVariable("FIREBASE_DATABASE_EMULATOR_HOST");
             this.baseUrl = string.IsNullOrEmpty(emulator) ? baseUrl.TrimEnd('/') : "http://" + emulator;
+            if (!string.IsNullOrEmpty(emulator))
+            {
+                query = "?ns=" + Uri.EscapeDataString(new Uri(baseUrl).Host.Split('.')[0]);
+            }
         }
 
         public ChildQuery Child(string name)
         {
-            return new ChildQuery(baseUrl + "/" + name);
+            return new ChildQuery(baseUrl + "/" + name, query);
         }
     }
 

@@ -1,8 +1,9 @@
-// Stand-in for the Firebase Realtime Database server: a JSON tree held in memory, seeded from a
-// file, served on 127.0.0.1 in the REST form the app's client uses. GET <path>/.json answers that
-// node (null when absent); POST <path>/.json adds the body as a new child under a new,
-// time-ordered key and answers {"name": key}.
+// Stand-in for the Firebase Realtime Database server: JSON trees held in memory, one a database
+// namespace (?ns=), each seeded from a file, served on 127.0.0.1 in the REST form the app's client
+// uses. GET <path>/.json answers that node (null when absent); POST <path>/.json adds the body as a
+// new child under a new, time-ordered key and answers {"name": key}.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -16,20 +17,32 @@ namespace FirebaseServer
     public sealed class DatabaseServer : IDisposable
     {
         readonly HttpListener listener = new HttpListener();
+        readonly Dictionary<string, JObject> databases = new Dictionary<string, JObject>();
+        readonly string seed;
         long lastKeyTime;
 
         public DatabaseServer(int port, string seedJson)
         {
-            Data = JObject.Parse(seedJson);
+            seed = JObject.Parse(seedJson).ToString();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             listener.Start();
             Task.Run(Serve);
         }
 
         /// <summary>
-        /// The whole database as it stands.
+        /// The database of a namespace as it stands; each starts as the seed.
         /// </summary>
-        public JObject Data { get; }
+        public JObject Database(string ns)
+        {
+            lock (databases)
+            {
+                if (!databases.TryGetValue(ns, out var database))
+                {
+                    databases[ns] = database = JObject.Parse(seed);
+                }
+                return database;
+            }
+        }
 
         public void Dispose()
         {
@@ -57,9 +70,9 @@ namespace FirebaseServer
                 var path = context.Request.Url.AbsolutePath;
                 var status = 200;
                 string answer;
-                lock (Data)
+                lock (databases)
                 {
-                    answer = path.EndsWith("/.json") ? Answer(context.Request.HttpMethod, Segments(path), body, ref status) : Error("path must end in /.json", ref status);
+                    answer = path.EndsWith("/.json") ? Answer(Database(context.Request.QueryString["ns"] ?? "default"), context.Request.HttpMethod, Segments(path), body, ref status) : Error("path must end in /.json", ref status);
                 }
                 var bytes = Encoding.UTF8.GetBytes(answer);
                 context.Response.StatusCode = status;
@@ -74,12 +87,12 @@ namespace FirebaseServer
             return path.Substring(0, path.Length - "/.json".Length).Split('/', StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToArray();
         }
 
-        string Answer(string method, string[] segments, string body, ref int status)
+        string Answer(JObject data, string method, string[] segments, string body, ref int status)
         {
             switch (method)
             {
                 case "GET":
-                    JToken node = Data;
+                    JToken node = data;
                     foreach (var name in segments)
                     {
                         node = (node as JObject)?[name];
@@ -95,7 +108,7 @@ namespace FirebaseServer
                     {
                         return Error("body is not JSON", ref status);
                     }
-                    var parent = Data;
+                    var parent = data;
                     foreach (var name in segments)
                     {
                         if (!(parent[name] is JObject child))

@@ -46,14 +46,21 @@ namespace AllStories.Tests
 
         public static Page Shown => Screen.Page;
 
-        public static IEnumerable<Element> All(Element root)
+        /// <summary>
+        /// The elements that a user can see: hidden ones and all they hold are left out.
+        /// </summary>
+        public static IEnumerable<Element> Visible(Element root)
         {
-            return new[] { root }.Concat(((IElementController)root).LogicalChildren.SelectMany(All));
+            if (root is VisualElement visual && !visual.IsVisible)
+            {
+                return Enumerable.Empty<Element>();
+            }
+            return new[] { root }.Concat(((IElementController)root).LogicalChildren.SelectMany(Visible));
         }
 
         public static IEnumerable<T> Find<T>(Element root = null) where T : Element
         {
-            return All(root ?? Shown).OfType<T>().Where(e => !(e is VisualElement v) || v.IsVisible);
+            return Visible(root ?? Shown).OfType<T>();
         }
 
         public static Label LabelWith(string text, Element root = null)
@@ -73,6 +80,26 @@ namespace AllStories.Tests
             MainThread.RunUntilIdle(() => view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view));
         }
 
+        /// <summary>
+        /// The add image of a list page, which opens the form to post a story.
+        /// </summary>
+        public static void TapAdd()
+        {
+            Tap(Find<Image>().Single(i => (i.Source as FileImageSource)?.File == "Images/add.png"));
+        }
+
+        public static void Type(params string[] texts)
+        {
+            var entries = Find<Entry>().ToList();
+            MainThread.RunUntilIdle(() =>
+            {
+                for (var i = 0; i < texts.Length; i++)
+                {
+                    entries[i].Text = texts[i];
+                }
+            });
+        }
+
         public static void OpenMenuEntry(string text)
         {
             MainThread.RunUntilIdle(() => Root.IsPresented = true);
@@ -86,6 +113,14 @@ namespace AllStories.Tests
         }
 
         public static IList<object> Rows => Find<ListView>().Single().ItemsSource.Cast<object>().ToList();
+
+        /// <summary>
+        /// The lines that a list row shows.
+        /// </summary>
+        public static IEnumerable<string> RowLines(int row)
+        {
+            return Screen.Row(Find<ListView>().Single(), Rows[row]);
+        }
 
         public static void Select(int row)
         {
