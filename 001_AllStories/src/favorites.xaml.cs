@@ -32,7 +32,7 @@ namespace AllStories
 
         public void getAllFavorties()
         {
-            ObservableCollection<todayStory1> stories = DependencyService.Get<IFileService>().ReadFiles("storyBook_dj_foxOHQFDINRE185936586");
+            ObservableCollection<todayStory1> stories = DependencyService.Get<IFileService>().ReadFiles("storyBook_dalnovanOHQFDINRE185936586");
            
                 // The empty-list label and the list share grid row 3, so exactly one of them is
                 // shown at a time.
@@ -122,11 +122,10 @@ namespace AllStories
         }
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            var book = e.SelectedItem; // casting not needed in this .
+            var book = e.SelectedItem as todayStory1;
 
-            // The selected item is never used: every row opens the same text, which is the current
-            // featured story, not the favorite that was tapped.
-            Navigation.PushModalAsync(new favMain(half,full));
+            // Opens the favorite that was tapped, with its own text.
+            Navigation.PushModalAsync(new favMain(book.halfText, book.fullText));
         }
     }
 }
