@@ -16,7 +16,7 @@ namespace AndroidLauncher
     {
         public static Activity Launch(Assembly app)
         {
-            var type = app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            var type = app.GetTypes().Single(IsMainLauncher);
             Records.Reset();
             // Android gives every app its own files folder; here it is the documents folder.
             Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.Create);
@@ -24,6 +24,11 @@ namespace AndroidLauncher
             activity.Intent = new Intent(Intent.ActionMain);
             MainThread.RunUntilIdle(() => activity.PerformCreate(null));
             return activity;
+        }
+
+        static bool IsMainLauncher(Type type)
+        {
+            return type.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true;
         }
 
         /// <summary>
@@ -34,7 +39,7 @@ namespace AndroidLauncher
             var android = typeof(Activity).Assembly.GetName().Name;
             var app = Directory.GetFiles(AppContext.BaseDirectory, "*.dll")
                 .Select(file => Assembly.LoadFrom(file))
-                .Single(assembly => assembly.GetReferencedAssemblies().Any(r => r.Name == android) && assembly.GetTypes().Any(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true));
+                .Single(assembly => assembly.GetReferencedAssemblies().Any(r => r.Name == android) && assembly.GetTypes().Any(IsMainLauncher));
             Launch(app);
         }
     }

@@ -26,8 +26,11 @@ namespace AllStories.Tests
 
                 Assert.IsType(page, Shown);
                 var text = Find<Xamarin.Forms.Label>().Single().Text;
-                Assert.Equal(page == typeof(alladinMainPage) ? text : last.storyName, text);
                 Assert.False(string.IsNullOrEmpty(text));
+                if (page != typeof(alladinMainPage))
+                {
+                    Assert.Equal(last.storyName, text);
+                }
                 Back();
             }
 

@@ -14,7 +14,7 @@ namespace AllStories.Tests
     {
         const string Lantern = "The Lantern on Miller's Hill";
 
-        static JObject Posted(RunningApp app) => (JObject)app.Server.Database("your_firebase_project")["postedStory"];
+        static JObject Posted(RunningApp app) => (JObject)app.Database["postedStory"];
 
         [Fact]
         public void TheFeaturedTeaserOpensTheFullStory()

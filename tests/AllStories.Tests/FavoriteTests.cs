@@ -39,7 +39,7 @@ namespace AllStories.Tests
 
             SaveFeaturedStory();
             Back();
-            app.Server.Database("your_firebase_project")["todayStory"] = JObject.Parse(
+            app.Database["todayStory"] = JObject.Parse(
                 "{\"-N1\": {\"halfText\": \"Snow at Noon\", \"fullText\": \"It snowed at noon.\", \"index\": \"0\"}}");
             OpenMenuEntry("Your Favorites");
 

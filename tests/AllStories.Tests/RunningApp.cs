@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using AllStories.Droid;
 using AndroidLauncher;
 using FirebaseServer;
+using Newtonsoft.Json.Linq;
 using Plugin.Connectivity;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -39,6 +40,11 @@ namespace AllStories.Tests
         }
 
         public DatabaseServer Server { get; }
+
+        /// <summary>
+        /// The app's database: the namespace of App.FirebaseUrl.
+        /// </summary>
+        public JObject Database => Server.Database("your_firebase_project");
 
         public string StoryFolder => Path.Combine(home, "Documents", "storyBook_dalnovanOHQFDINRE185936586");
 
