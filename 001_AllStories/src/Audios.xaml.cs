@@ -59,19 +59,31 @@ namespace AllStories
                 mainstack.IsVisible = true;
 
 
-                var tnytContent = await GetTodayStory();
+                try
+                {
+                    var tnytContent = await GetTodayStory();
 
 
-                // Only the first record under "todayStory" is used; an empty node makes this index
-                // throw, and the query order decides which record counts as first.
-                io2.Text = tnytContent[0].halfText + " click here to read full story";
-                // full and half start empty and are filled here, so a tap on the teaser before
-                // this load finishes opens todayStory with empty strings.
-                full = tnytContent[0].fullText;
-                half = tnytContent[0].halfText;
+                    // Only the first record under "todayStory" is used, if there is one; the query
+                    // order decides which record counts as first.
+                    if (tnytContent.Count > 0)
+                    {
+                        io2.Text = tnytContent[0].halfText + " click here to read full story";
+                        // full and half start empty and are filled here, so a tap on the teaser before
+                        // this load finishes opens todayStory with empty strings.
+                        full = tnytContent[0].fullText;
+                        half = tnytContent[0].halfText;
+                    }
 
-                var Details = await getStories();
-                gridView2.ItemsSource = Details;
+                    var Details = await getStories();
+                    gridView2.ItemsSource = Details;
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
             }
             else
             {
@@ -107,6 +119,10 @@ namespace AllStories
         private async void gridView2_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             var story = ((audioStories)e.SelectedItem);
+            if (story == null)
+            {
+                return;
+            }
 
             await Navigation.PushModalAsync(new AllStories.playerPage(story.audioUrl,story.storyName));
 

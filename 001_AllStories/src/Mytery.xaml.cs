@@ -131,7 +131,7 @@ namespace AllStories
 		}
 		/// <summary>
 		/// async void: runs on each appearance, so the teaser is fetched again every time the page
-		/// returns to view; exceptions from the fetch are not caught here.
+		/// returns to view; a failed fetch is told as no connectivity.
 		/// </summary>
 		protected override async void OnAppearing()
 		{
@@ -142,17 +142,26 @@ namespace AllStories
 			{
 				mainstack.IsVisible = true;
 
-				List<todayStory1> todayStory = await GetTodayStory();
-				// Only the first record under todayStory is shown; with none, the label keeps its
-				// previous text.
-				if (todayStory.Count > 0)
+				try
 				{
-					io2.Text = todayStory[0].halfText + " click here to read full story";
+					List<todayStory1> todayStory = await GetTodayStory();
+					// Only the first record under todayStory is shown; with none, the label keeps its
+					// previous text.
+					if (todayStory.Count > 0)
+					{
+						io2.Text = todayStory[0].halfText + " click here to read full story";
 
-					// Stored for the teaser tap; until this runs both stay empty, so a tap before
-					// the fetch completes opens todayStory with empty text.
-					full = todayStory[0].fullText;
-					half = todayStory[0].halfText;
+						// Stored for the teaser tap; until this runs both stay empty, so a tap before
+						// the fetch completes opens todayStory with empty text.
+						full = todayStory[0].fullText;
+						half = todayStory[0].halfText;
+					}
+				}
+				catch (Exception)
+				{
+					// A failed fetch is told as no connectivity, as offline.
+					mainstack.IsVisible = false;
+					await DisplayAlert("", "No internet connectivity", "Ok");
 				}
 
 
@@ -184,13 +193,18 @@ namespace AllStories
 
 		void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
 		{
-			// SelectedItem is null when the selection is cleared, which also raises this event, so
-			// row would be null.
+			// SelectedItem is null when the selection is cleared, which also raises this event.
 			mysterySories row = e.SelectedItem as mysterySories;
+			if (row == null)
+			{
+				return;
+			}
 
 			// The index passed is the position fixed in the constructor (0 to 14), which
 			// mysteryMain uses to choose the story.
 			Navigation.PushModalAsync(new mysteryMain(row.index));
+			// Cleared so that the same story can be picked again.
+			((ListView)sender).SelectedItem = null;
 		}
 
 		public void getdata()

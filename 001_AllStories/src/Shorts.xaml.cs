@@ -38,16 +38,28 @@ namespace AllStories
             if (isConnected)
             {
                 mainstack.IsVisible = true;
-                // Runs on every appearance, including return from a modal page, so the featured
-                // story is fetched again each time the page shows.
-                var t = await GetTodayStory();
-                // Only the first record under "todayStory" is used; an empty result makes t[0]
-                // throw, and because OnAppearing is async void the exception is not caught here.
-                io2.Text = t[0].halfText + " click here to read full story";
-                // full and half are set after the awaited fetch, so they keep their previous
-                // values until the fetch completes.
-                full = t[0].fullText;
-                half = t[0].halfText;
+                try
+                {
+                    // Runs on every appearance, including return from a modal page, so the featured
+                    // story is fetched again each time the page shows.
+                    var t = await GetTodayStory();
+                    // Only the first record under "todayStory" is used; with none, the label keeps
+                    // its previous text.
+                    if (t.Count > 0)
+                    {
+                        io2.Text = t[0].halfText + " click here to read full story";
+                        // full and half are set after the awaited fetch, so they keep their previous
+                        // values until the fetch completes.
+                        full = t[0].fullText;
+                        half = t[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
             }
             else
             {
@@ -175,7 +187,14 @@ namespace AllStories
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             var todo = e.SelectedItem as mysterySories;
+            // Null when the selection is cleared, which also raises this event.
+            if (todo == null)
+            {
+                return;
+            }
             Navigation.PushModalAsync(new shortsmain(todo.index));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
     }
     

@@ -55,12 +55,24 @@ namespace AllStories
             if (CrossConnectivity.Current.IsConnected == true)
             {
                 mainstack.IsVisible = true;
-                // Only the first returned record is shown; an empty todayStory node makes index 0
-                // throw here.
-                var todayStory = await GetTodayStory();
-                io2.Text = todayStory[0].halfText + " click here to read full story";
-                full = todayStory[0].fullText;
-                half = todayStory[0].halfText;
+                try
+                {
+                    // Only the first returned record is shown; with none, the label keeps its
+                    // previous text.
+                    var todayStory = await GetTodayStory();
+                    if (todayStory.Count > 0)
+                    {
+                        io2.Text = todayStory[0].halfText + " click here to read full story";
+                        full = todayStory[0].fullText;
+                        half = todayStory[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
             }
             else
             {
@@ -88,7 +100,13 @@ namespace AllStories
             mysterySories selectedStory = e.SelectedItem as mysterySories;
             // SelectedItem is null when the selection is cleared, so the cast result must not be
             // dereferenced then.
+            if (selectedStory == null)
+            {
+                return;
+            }
             Navigation.PushModalAsync(new alladinMainPage(selectedStory.index));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
 
     }

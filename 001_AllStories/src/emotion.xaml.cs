@@ -109,14 +109,26 @@ namespace AllStories
             {
                 mainstack.IsVisible = true;
 
-                // Only the first child under the node is shown, so the teaser shows the first
-                // entry returned.
-                var acn = await GetTodayStory();
-                io2.Text = acn[0].halfText + " click here to read full story";
-                // The tap handler passes these two fields to the full-story page, so it opens
-                // whatever the latest completed fetch stored.
-                full = acn[0].fullText;
-                half = acn[0].halfText;
+                try
+                {
+                    // Only the first child under the node is shown, so the teaser shows the first
+                    // entry returned; with none, the label keeps its previous text.
+                    var acn = await GetTodayStory();
+                    if (acn.Count > 0)
+                    {
+                        io2.Text = acn[0].halfText + " click here to read full story";
+                        // The tap handler passes these two fields to the full-story page, so it opens
+                        // whatever the latest completed fetch stored.
+                        full = acn[0].fullText;
+                        half = acn[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
 
             }
             else
@@ -147,8 +159,15 @@ namespace AllStories
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             mysterySories story = e.SelectedItem as mysterySories;
+            // SelectedItem is null when the selection is cleared, which also raises this event.
+            if (story == null)
+            {
+                return;
+            }
             // The chosen story opens as a modal page over this list.
             Navigation.PushModalAsync(new emotionMain(story.index));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
     }
 }

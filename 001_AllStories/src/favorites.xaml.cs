@@ -67,16 +67,25 @@ namespace AllStories
             if (CrossConnectivity.Current.IsConnected)
             {
                 this.mainstack.IsVisible = true;
-                // posts[0] is whichever child the database returns first, not one picked by index
-                // or date.
-                List<todayStory1> posts = await GetTodayStory();
-                if (posts.Count > 0)
+                try
                 {
-                    io2.Text = posts[0].halfText + " click here to read full story";
-                    // full and half stay empty strings until a fetch returns at least one story,
-                    // so a tap before then opens the reading page with empty text.
-                    full = posts[0].fullText;
-                    half = posts[0].halfText;
+                    // posts[0] is whichever child the database returns first, not one picked by index
+                    // or date.
+                    List<todayStory1> posts = await GetTodayStory();
+                    if (posts.Count > 0)
+                    {
+                        io2.Text = posts[0].halfText + " click here to read full story";
+                        // full and half stay empty strings until a fetch returns at least one story,
+                        // so a tap before then opens the reading page with empty text.
+                        full = posts[0].fullText;
+                        half = posts[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    this.mainstack.IsVisible = false;
+                    await this.DisplayAlert("", "No internet connectivity", "Ok");
                 }
 
             }
@@ -123,9 +132,16 @@ namespace AllStories
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             var book = e.SelectedItem as todayStory1;
+            // SelectedItem is null when the selection is cleared, which also raises this event.
+            if (book == null)
+            {
+                return;
+            }
 
             // Opens the favorite that was tapped, with its own text.
             Navigation.PushModalAsync(new favMain(book.halfText, book.fullText));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
     }
 }

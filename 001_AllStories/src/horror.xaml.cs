@@ -121,13 +121,18 @@ namespace AllStories
         }
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            // e.SelectedItem is null when the selection is cleared, which would make item null on
-            // the next line.
+            // e.SelectedItem is null when the selection is cleared, which also raises this event.
             var  item = e.SelectedItem as mysterySories;
+            if (item == null)
+            {
+                return;
+            }
             
             // The index is what horrorMain receives, so each index must match the position that
             // page expects for that story.
             Navigation.PushModalAsync(new horrorMain(item.index));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
 
         private async void ToolBar_Clicked(object sender, EventArgs e)
@@ -165,15 +170,27 @@ namespace AllStories
             {
                 mainstack.IsVisible = true;
 
-                // Only the first returned record is shown; an empty "todayStory" node would leave
-                // ss with no element 0 and throw here.
-                List<todayStory1> ss = await GetTodayStory();
+                try
+                {
+                    // Only the first returned record is shown; with none, the label keeps its
+                    // previous text.
+                    List<todayStory1> ss = await GetTodayStory();
 
-                io2.Text = ss[0].halfText + " click here to read full story";
-                // full and half stay empty until this fetch completes, so a tap on the teaser
-                // before then opens todayStory with empty strings.
-                full = ss[0].fullText;
-                half = ss[0].halfText;
+                    if (ss.Count > 0)
+                    {
+                        io2.Text = ss[0].halfText + " click here to read full story";
+                        // full and half stay empty until this fetch completes, so a tap on the teaser
+                        // before then opens todayStory with empty strings.
+                        full = ss[0].fullText;
+                        half = ss[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
 
             }
             else

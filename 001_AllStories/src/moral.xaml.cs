@@ -44,9 +44,15 @@ namespace AllStories
         }
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            // SelectedItem becomes null when a selection is cleared; item.index would then throw.
+            // SelectedItem becomes null when a selection is cleared, which also raises this event.
             var item = e.SelectedItem as mysterySories;
+            if (item == null)
+            {
+                return;
+            }
             Navigation.PushModalAsync(new moralMain(item.index));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
         private void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
         {
@@ -68,14 +74,25 @@ namespace AllStories
             if (CrossConnectivity.Current.IsConnected)
             {
                 mainstack.IsVisible = true;
-                // Awaiting the fetch lets the page render first; full and half stay empty until it
-                // completes, so an early tap opens todayStory with empty text.
-                var s= await GetTodayStory();
-                // Only the first node is used; an empty result throws here, and the exception
-                // escapes this async void method.
-                io2.Text = s[0].halfText + " click here to read full story";
-                full = s[0].fullText;
-                half = s[0].halfText;
+                try
+                {
+                    // Awaiting the fetch lets the page render first; full and half stay empty until it
+                    // completes, so an early tap opens todayStory with empty text.
+                    var s= await GetTodayStory();
+                    // Only the first node is used; with none, the label keeps its previous text.
+                    if (s.Count > 0)
+                    {
+                        io2.Text = s[0].halfText + " click here to read full story";
+                        full = s[0].fullText;
+                        half = s[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
             }
             else
             {

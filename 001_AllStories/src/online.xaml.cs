@@ -34,9 +34,9 @@ namespace AllStories
             // exists only after InitializeComponent.
             InitializeComponent();
             // The returned task is not awaited, so the constructor returns at once and the list
-            // fills in later on the UI thread. Exceptions from the database read are swallowed
-            // inside getData. In offline mode, the alert is shown from here as well as from
-            // OnAppearing.
+            // fills in later on the UI thread. Exceptions from the database read are caught
+            // inside getData, which tells them with an alert. In offline mode, the alert is shown
+            // from here as well as from OnAppearing.
             getData();
 
         }
@@ -76,17 +76,30 @@ namespace AllStories
             {
                 // The header can be hidden by an earlier offline visit, so it is shown again here.
                 mainstack.IsVisible = true;
-                // Takes element 0 of whatever the node returns. The order comes from the
-                // database's key ordering, not from the index field.
-                var sa = await GetTodayStory();
-                // The label shows the summary followed by a fixed call to action. For example, a
-                // halfText of "A" is displayed as "A click here to read full story".
-                io2.Text = sa[0].halfText + " click here to read full story";
-                // Stored so the header tap can pass the full text to todayStory.
-                full = sa[0].fullText;
-                // Stored separately from io2.Text, because the label holds the summary plus the
-                // appended prompt.
-                half = sa[0].halfText;
+                try
+                {
+                    // Takes element 0 of whatever the node returns. The order comes from the
+                    // database's key ordering, not from the index field.
+                    var sa = await GetTodayStory();
+                    // With no element, the label keeps its previous text.
+                    if (sa.Count > 0)
+                    {
+                        // The label shows the summary followed by a fixed call to action. For example, a
+                        // halfText of "A" is displayed as "A click here to read full story".
+                        io2.Text = sa[0].halfText + " click here to read full story";
+                        // Stored so the header tap can pass the full text to todayStory.
+                        full = sa[0].fullText;
+                        // Stored separately from io2.Text, because the label holds the summary plus the
+                        // appended prompt.
+                        half = sa[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
             }
             else
             {
@@ -102,7 +115,7 @@ namespace AllStories
         /// <summary>
         /// Reads every child of the "todayStory" node and returns them as a list in the order the
         /// database returns them. It returns an empty list if the node has no children. Exceptions
-        /// are not caught here, so they reach the async void OnAppearing.
+        /// are not caught here; OnAppearing catches them.
         /// </summary>
         public async Task<List<todayStory1>> GetTodayStory()
         {
@@ -116,7 +129,7 @@ namespace AllStories
                     halfText = item.Object.halfText,
                     index = item.Object.index
                 }).ToList();
-            // The list can be empty. The caller uses element 0 without checking the count.
+            // The list can be empty; the caller checks the count.
             return todayStory;
         }
         /// <summary>
@@ -132,8 +145,9 @@ namespace AllStories
             // disagree if the state changes in between.
             if (CrossConnectivity.Current.IsConnected)
             {
-                // Any failure during the read or the mapping is caught and ignored. The list view
-                // then keeps its previous ItemsSource, which is nothing on first load.
+                // Any failure during the read or the mapping is caught and told as no
+                // connectivity. The list view then keeps its previous ItemsSource, which is
+                // nothing on first load.
                 try
                 {
                     // Only index, halfText and fullText are copied from each record. The database
@@ -167,7 +181,7 @@ namespace AllStories
                 }
                 catch (Exception)
                 {
-
+                    await DisplayAlert("Alert", "No internet connectivity", "Ok");
                 }
             }
             else
@@ -488,10 +502,15 @@ It was the librarian from down the street who salvaged my father’s papers. The
             // The as-cast yields null for anything that is not a books object, including a cleared
             // selection.
             var story = e.SelectedItem as books;// selected an item
+            if (story == null)
+            {
+                return;
+            }
             // Convert.ToInt32 parses the index string. A null index gives 0, while a non-numeric
-            // index throws FormatException. The selection is not cleared, so tapping the same row
-            // again does not fire ItemSelected.
+            // index throws FormatException.
             Navigation.PushModalAsync(new onlineMain(story.fullText, Convert.ToInt32(story.index)));
+            // Cleared so that tapping the same row again fires ItemSelected.
+            ((ListView)sender).SelectedItem = null;
         }
     }
 }

@@ -39,37 +39,46 @@ namespace AllStories
         ObservableCollection<postedStory> poCollection = new ObservableCollection<postedStory>();
         /// <summary>
         /// Runs from the constructor without being awaited, so the list fills after the page is
-        /// already shown, and any fetch error is not returned to the caller.
+        /// already shown; a failed fetch is told as no connectivity.
         /// </summary>
         private async void getAllPostStories()
         {
-            // The connectivity check happens once at load; losing the connection during the fetch
-            // is not checked here.
+            // The connectivity check happens once at load; a fetch that fails all the same is
+            // caught below.
             if (CrossConnectivity.Current.IsConnected)
             {
                 mainstack.IsVisible = true;
-                var fetchStories = await getStories();
-                // Clearing the same collection, rather than replacing it, keeps the bound ListView
-                // in step when the list is reloaded.
-                if (poCollection.Count() > 0)
+                try
                 {
-                    poCollection.Clear();
-                }
-
-                foreach (var value in fetchStories)
-                {
-                    // Each story is copied with the label prefixes baked into the text, so
-                    // authorName and ownerName here are display strings, not raw names.
-                    poCollection.Add(new postedStory
+                    var fetchStories = await getStories();
+                    // Clearing the same collection, rather than replacing it, keeps the bound ListView
+                    // in step when the list is reloaded.
+                    if (poCollection.Count() > 0)
                     {
-                        ownerName = "Posted By:" + value.ownerName,
-                        halfText = value.halfText,
-                        fullText = value.fullText,
-                        authorName = "Author Name:" + value.authorName,
-                        emailId = value.emailId
-                    });
+                        poCollection.Clear();
+                    }
+
+                    foreach (var value in fetchStories)
+                    {
+                        // Each story is copied with the label prefixes baked into the text, so
+                        // authorName and ownerName here are display strings, not raw names.
+                        poCollection.Add(new postedStory
+                        {
+                            ownerName = "Posted By:" + value.ownerName,
+                            halfText = value.halfText,
+                            fullText = value.fullText,
+                            authorName = "Author Name:" + value.authorName,
+                            emailId = value.emailId
+                        });
+                    }
+                    gridView2.ItemsSource = poCollection;
                 }
-                gridView2.ItemsSource = poCollection;
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
             }
             else
             {
@@ -92,10 +101,15 @@ namespace AllStories
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             
-            // The cast yields null when the selection is cleared or holds another type, and the
-            // next line then dereferences it.
+            // The cast yields null when the selection is cleared or holds another type.
             var selectedcell = e.SelectedItem as postedStory;
+            if (selectedcell == null)
+            {
+                return;
+            }
             Navigation.PushModalAsync(new postedStoryMain(selectedcell.fullText));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
         protected override async void OnAppearing()
         {
@@ -103,14 +117,26 @@ namespace AllStories
             if (CrossConnectivity.Current.IsConnected)
             {
                 mainstack.IsVisible = true;
-                var items = await GetTodayStory();
-                // Only the first record under todayStory feeds the banner; an empty node makes
-                // items[0] throw, and the page awaits this in an async void handler.
-                io2.Text = items[0].halfText+ " click here to read full story";
-                // The banner tap passes these to todayStory, so they stay empty until this load
-                // completes.
-                full = items[0].fullText;
-                half = items[0].halfText;
+                try
+                {
+                    var items = await GetTodayStory();
+                    // Only the first record under todayStory feeds the banner; with none, the label
+                    // keeps its previous text.
+                    if (items.Count > 0)
+                    {
+                        io2.Text = items[0].halfText+ " click here to read full story";
+                        // The banner tap passes these to todayStory, so they stay empty until this load
+                        // completes.
+                        full = items[0].fullText;
+                        half = items[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
             }
             else
             {

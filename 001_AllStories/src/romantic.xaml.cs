@@ -61,12 +61,24 @@ namespace AllStories
             if (CrossConnectivity.Current.IsConnected)
             {
                 mainstack.IsVisible = true;
-                // Only the first record under "todayStory" is shown; an empty node leaves the list
-                // empty and st[0] throws.
-                List<todayStory1> st = await GetTodayStory();
-                io2.Text = st[0].halfText+ " click here to read full story";
-                full = st[0].fullText;
-                half = st[0].halfText;
+                try
+                {
+                    // Only the first record under "todayStory" is shown; with none, the label keeps
+                    // its previous text.
+                    List<todayStory1> st = await GetTodayStory();
+                    if (st.Count > 0)
+                    {
+                        io2.Text = st[0].halfText+ " click here to read full story";
+                        full = st[0].fullText;
+                        half = st[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
 
             }
             else
@@ -89,10 +101,15 @@ namespace AllStories
         }
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            // Selection fires again when it is cleared or reselected; a null SelectedItem makes
-            // item3 null.
+            // Selection fires again when it is cleared; SelectedItem is then null.
             var item3 = e.SelectedItem as mysterySories;
+            if (item3 == null)
+            {
+                return;
+            }
             Navigation.PushModalAsync(new classicMain(item3.index));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
     }
 }

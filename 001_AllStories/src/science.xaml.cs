@@ -50,9 +50,14 @@ namespace AllStories
 
         {
             var text = e.SelectedItem as mysterySories;
-            // SelectedItem is null when the selection is cleared, so text.index throws in that
-            // case.
+            // SelectedItem is null when the selection is cleared, which also raises this event.
+            if (text == null)
+            {
+                return;
+            }
             Navigation.PushModalAsync(new scienceMain(text.index));
+            // Cleared so that the same story can be picked again.
+            ((ListView)sender).SelectedItem = null;
         }
         void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
         {
@@ -73,13 +78,26 @@ namespace AllStories
             {
                 mainstack.IsVisible = true;
 
-                // Uses the first returned entry only; an empty result makes data[0] throw here.
-                var data = await GetTodayStory();
-                io2.Text = data[0].halfText + " click here to read full story";
-                // Kept in fields so a tap on the banner before this finishes opens todayStory with
-                // empty strings.
-                full = data[0].fullText;
-                half = data[0].halfText;
+                try
+                {
+                    // Uses the first returned entry only; with none, the label keeps its previous
+                    // text.
+                    var data = await GetTodayStory();
+                    if (data.Count > 0)
+                    {
+                        io2.Text = data[0].halfText + " click here to read full story";
+                        // Kept in fields so a tap on the banner before this finishes opens todayStory with
+                        // empty strings.
+                        full = data[0].fullText;
+                        half = data[0].halfText;
+                    }
+                }
+                catch (Exception)
+                {
+                    // A failed fetch is told as no connectivity, as offline.
+                    mainstack.IsVisible = false;
+                    await DisplayAlert("", "No internet connectivity", "Ok");
+                }
             }
             else {
 

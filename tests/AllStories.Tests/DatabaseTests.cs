@@ -39,6 +39,37 @@ namespace AllStories.Tests
         }
 
         [Fact]
+        public void EveryPageWithTheTeaserOpensWithNoFeaturedStoryAndWithTheServerGone()
+        {
+            using var app = new RunningApp();
+            var pages = new (string entry, System.Type page)[]
+            {
+                ("Classic Stories", typeof(romantic)), ("Short Stories", typeof(Shorts)), ("Alladin", typeof(alladin)),
+                ("Science Fiction", typeof(science)), ("Morality Stories", typeof(moral)), ("Emotional Stories", typeof(emotion)),
+                ("Horror Stories", typeof(horror)), ("Online Stories", typeof(online)), ("Posted Stories", typeof(postedStories)),
+                ("Your Favorites", typeof(favorites)), ("Audio Stories", typeof(Audios)), ("Mystery Stories", typeof(mystery)),
+            };
+            app.Database["todayStory"] = new JObject();
+            foreach (var (entry, page) in pages)
+            {
+                OpenMenuEntry(entry);
+                Assert.IsType(page, Shown);
+                Assert.DoesNotContain(Find<Label>(), l => l.Text != null && l.Text.Contains("click here"));
+            }
+            Assert.Empty(Records.Alerts);
+
+            app.Server.Dispose();
+            foreach (var (entry, page) in pages)
+            {
+                var alerts = Records.Alerts.Count;
+                OpenMenuEntry(entry);
+                Assert.IsType(page, Shown);
+                Assert.DoesNotContain(Find<Label>(), l => l.Text == "Today's Latest Story:");
+                Assert.Contains(Records.Alerts.Skip(alerts), a => a.Message == "No internet connectivity");
+            }
+        }
+
+        [Fact]
         public void APostedStoryIsStoredAndShownInPostedStories()
         {
             using var app = new RunningApp();

@@ -30,6 +30,22 @@ namespace AllStories.Tests
         }
 
         [Fact]
+        public void ASaveNeverLandsInAFileThatIsTaken()
+        {
+            using var app = new RunningApp();
+            var taken = Enumerable.Range(1, 9999).ToDictionary(n => Path.Combine(app.StoryFolder, "story_book" + n + ".txt"), n => n + "[Story " + n);
+            foreach (var file in taken)
+            {
+                File.WriteAllText(file.Key, file.Value);
+            }
+            SaveFeaturedStory();
+
+            Assert.All(taken, file => Assert.Equal(file.Value, File.ReadAllText(file.Key)));
+            var saved = Directory.GetFiles(app.StoryFolder).Except(taken.Keys).Single();
+            Assert.StartsWith("The Lantern on Miller's Hill[Every evening", File.ReadAllText(saved));
+        }
+
+        [Fact]
         public void ASavedStoryIsListedAndOpensItsOwnText()
         {
             using var app = new RunningApp();

@@ -29,12 +29,16 @@ public class FileService : IFileService {
 		var path1 = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments), url1);
 		if (Directory.Exists (path1)) { // If folder found
 			System.Random rnd = new System.Random ();
-			// Next(1, 10000) yields 1 to 9999, so names run story_book1.txt to story_book9999.txt.
-			string filename1 = Path.Combine (path1, "story_book" + rnd.Next (1, 10000).ToString () + ".txt");
+			// Next(1, 10000) yields 1 to 9999; a number already taken is passed over for the next
+			// one, so each story gets a file of its own.
+			int number = rnd.Next (1, 10000);
+			while (File.Exists (Path.Combine (path1, "story_book" + number + ".txt"))) {
+				number++;
+			}
+			string filename1 = Path.Combine (path1, "story_book" + number.ToString () + ".txt");
 
 			// Create a file to write to.
 			using (StreamWriter outputFile = new StreamWriter (filename1, true)) {
-				// The writer appends, so a repeated number adds this story to an existing file;
 				// '[' separates the two parts.
 				outputFile.Write (half + "[" + full);
 			}
@@ -53,8 +57,8 @@ public class FileService : IFileService {
 				var combined_path = Path.Combine (path1, f);
 				using (StreamReader reader = new StreamReader (combined_path)) {
 					var file_read = reader.ReadToEnd ();
-					var arr = file_read.Split ('[');
-					// Text before the first '[' is halfText and the next segment is fullText; a
+					var arr = file_read.Split (new [] { '[' }, 2);
+					// Text before the first '[' is halfText and all after it is fullText; a
 					// file without '[' throws here.
 					stories.Add (new todayStory1 { index = "", halfText = arr [0], fullText = arr [1] });
 				}
