@@ -18,14 +18,12 @@ namespace AllStories
         {
             // IgnoreCase lets capitals match the lowercase classes; \A and \Z anchor the whole
             // entry.
-            return Regex.IsMatch(employeeEmail.Text, @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", RegexOptions.IgnoreCase);
+            return Regex.IsMatch(emailText.Text, @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", RegexOptions.IgnoreCase);
         }
-        private async void SendMail_Click(object sender, EventArgs e)
+        private async void Post_Clicked(object sender, EventArgs e)
         {
-            // Entries map as: employeeText author, employeePhoneText poster's name, employeeEmail1
-            // title, employeeEmail email, employeePhoneText1 story. This check runs first so the
-            // email regex never receives null.
-            if (string.IsNullOrEmpty(employeeText.Text) || string.IsNullOrEmpty(employeePhoneText.Text) || string.IsNullOrEmpty(employeeEmail.Text) || string.IsNullOrEmpty(employeeEmail1.Text) || string.IsNullOrEmpty(employeePhoneText1.Text))
+            // This check runs first so the email regex never receives null.
+            if (string.IsNullOrEmpty(authorNameText.Text) || string.IsNullOrEmpty(ownerNameText.Text) || string.IsNullOrEmpty(emailText.Text) || string.IsNullOrEmpty(titleText.Text) || string.IsNullOrEmpty(storyText.Text))
             {
                 await DisplayAlert("Alert", "Please enter all of the fields", "Ok");
             }
@@ -40,7 +38,7 @@ namespace AllStories
                     }
                     var firebase = new Firebase.Database.FirebaseClient(App.FirebaseUrl);
                     // The title is stored as halfText.
-                    var jsonData = JsonConvert.SerializeObject(new postedStory { authorName = employeeText.Text, ownerName = employeePhoneText.Text, halfText= employeeEmail1.Text, emailId= employeeEmail.Text, fullText= employeePhoneText1.Text });
+                    var jsonData = JsonConvert.SerializeObject(new postedStory { authorName = authorNameText.Text, ownerName = ownerNameText.Text, halfText= titleText.Text, emailId= emailText.Text, fullText= storyText.Text });
                     await firebase.Child("postedStory").PostAsync(jsonData);
                     await DisplayAlert("Alert", "Done..you can find your story in 'POSTED STORIES SECTION'.Note-If we find any thing related to your story is not suitable for our app,we will delete it", "Ok");
                     // Reached only after the post succeeds, so a failure leaves the page open with
@@ -57,7 +55,7 @@ namespace AllStories
 
         }
 
-        private async void SendMail_Click1(object sender, EventArgs e)
+        private async void Cancel_Clicked(object sender, EventArgs e)
         {
             await Navigation.PopModalAsync();
         }

@@ -16,7 +16,7 @@ namespace AllStories
 		/// Bound by name from the Privacy Policy label's tap recognizer in rate.xaml, so renaming
 		/// it breaks the XAML.
 		/// </summary>
-		void OnTapGestureRecognizerTapped2(object sender, EventArgs args)
+		void PrivacyPolicy_Tapped(object sender, EventArgs args)
 		{
 			Device.OpenUri(new Uri("https://apps.example/story-book-pro-android"));
 			
@@ -25,18 +25,15 @@ namespace AllStories
 		{
 			
 		}
-		/// <summary>
-		/// Clicked1, 2 and 3 are wired by name to the Rate Us, Share and More Apps buttons.
-		/// </summary>
-		void Button_Clicked1(object sender, EventArgs e)
+		void RateUs_Clicked(object sender, EventArgs e)
 		{
 			Device.OpenUri(new Uri("https://play.google.com/store/apps/details?id=com.StoryBook.Storybook12"));
 		}
-		void Button_Clicked2(object sender, EventArgs e)
+		void Share_Clicked(object sender, EventArgs e)
 		{
 			DependencyService.Get<IShare>().Show("Story Book", "Hi This app is really awesome contains lot of amazing stories .I hope you will enjoy https://play.google.com/store/apps/details?id=com.StoryBook.Storybook12", "");
 		}
-		void Button_Clicked3(object sender, EventArgs e)
+		void MoreApps_Clicked(object sender, EventArgs e)
 		{
 			Device.OpenUri(new Uri("https://play.google.com/store/apps/developer?id=Sample+Studio"));
 		}
