@@ -44,7 +44,7 @@ namespace AllStories
             return colectionOfAnimals;
         }
 
-        void OnTapGestureRecognizerTappedR(object sender, EventArgs args)
+        void Teaser_Tapped(object sender, EventArgs args)
         {
             Navigation.PushModalAsync(new AllStories.todayStory(half,full));
         }
@@ -68,7 +68,7 @@ namespace AllStories
                     // order decides which record counts as first.
                     if (tnytContent.Count > 0)
                     {
-                        io2.Text = tnytContent[0].halfText + " click here to read full story";
+                        teaserText.Text = tnytContent[0].halfText + " click here to read full story";
                         // full and half start empty and are filled here, so a tap on the teaser before
                         // this load finishes opens todayStory with empty strings.
                         full = tnytContent[0].fullText;
@@ -76,7 +76,7 @@ namespace AllStories
                     }
 
                     var Details = await getStories();
-                    gridView2.ItemsSource = Details;
+                    storyList.ItemsSource = Details;
                 }
                 catch (Exception)
                 {
@@ -116,7 +116,7 @@ namespace AllStories
         /// ItemSelected also fires when the selection is cleared, and then SelectedItem is null, so
         /// this cast leaves story null.
         /// </summary>
-        private async void gridView2_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        private async void storyList_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             var story = ((audioStories)e.SelectedItem);
             if (story == null)

@@ -117,15 +117,15 @@ namespace AllStories
 			});
 			
 		
-			gridView2.ItemsSource = storyCollection;
+			storyList.ItemsSource = storyCollection;
 		}
 
-		void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+		void Teaser_Tapped(object sender, EventArgs e)
 		{
 			Navigation.PushModalAsync(new todayStory(half,full));
 		}
 
-		void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+		void UploadButton_Tapped(object sender, EventArgs e)
 		{
 			Navigation.PushModalAsync(new postStory());
 		}
@@ -149,7 +149,7 @@ namespace AllStories
 					// previous text.
 					if (todayStory.Count > 0)
 					{
-						io2.Text = todayStory[0].halfText + " click here to read full story";
+						teaserText.Text = todayStory[0].halfText + " click here to read full story";
 
 						// Stored for the teaser tap; until this runs both stay empty, so a tap before
 						// the fetch completes opens todayStory with empty text.

@@ -11,7 +11,7 @@ namespace AllStories
             InitializeComponent();
             // The title and url are placed as given; url goes straight into the audio source
             // attribute.
-            io.Text = title; string embedUrl = $@"<!DOCTYPE html><html><head><meta name=""viewport""content =""width=device-width, initial-scale=1.0""></head><body><audio controls autoplay name =""media""><source src=""{url}"" type=""audio/mpeg""></audio> </ body ></ html > ";
+            titleText.Text = title; string embedUrl = $@"<!DOCTYPE html><html><head><meta name=""viewport""content =""width=device-width, initial-scale=1.0""></head><body><audio controls autoplay name =""media""><source src=""{url}"" type=""audio/mpeg""></audio> </ body ></ html > ";
             web.Source = new HtmlWebViewSource { Html = embedUrl };
         }
 

@@ -15,14 +15,14 @@ namespace AllStories
     public partial class Shorts : ContentPage
     {
 
-        private void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        private void Teaser_Tapped(object sender, EventArgs e)
         {
             // half and full stay empty until OnAppearing has loaded the featured story, so a tap
             // before that, or while offline, opens todayStory with empty strings.
             Navigation.PushModalAsync(new todayStory(half,full));
         }
 
-        private void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        private void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
         }
@@ -47,7 +47,7 @@ namespace AllStories
                     // its previous text.
                     if (t.Count > 0)
                     {
-                        io2.Text = t[0].halfText + " click here to read full story";
+                        teaserText.Text = t[0].halfText + " click here to read full story";
                         // full and half are set after the awaited fetch, so they keep their previous
                         // values until the fetch completes.
                         full = t[0].fullText;
@@ -181,7 +181,7 @@ namespace AllStories
                 index = 26,
                 storyName = "The Haunted Mind by Nathaniel Hawthorne"});
             // Set after all items are added, so the list binds to the complete collection.
-            gridView2.ItemsSource=storyCollection; 
+            storyList.ItemsSource=storyCollection; 
         }
 
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)

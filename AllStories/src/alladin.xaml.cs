@@ -32,16 +32,16 @@ namespace AllStories
             storyCollection.Add(new mysterySories() { index = 0, storyName = "chapter 1" });
             storyCollection.Add(new mysterySories() { index = 1, storyName = "chapter 2" });
             storyCollection.Add(new mysterySories() { index = 2, storyName = "chapter 3" });
-            gridView2.ItemsSource = storyCollection;
+            storyList.ItemsSource = storyCollection;
         }
         /// <summary>
         /// Bound in XAML to the teaser stack, which is hidden while offline.
         /// </summary>
-        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        void Teaser_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new todayStory(half, full));
         }
-        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
         }
@@ -62,7 +62,7 @@ namespace AllStories
                     var todayStory = await GetTodayStory();
                     if (todayStory.Count > 0)
                     {
-                        io2.Text = todayStory[0].halfText + " click here to read full story";
+                        teaserText.Text = todayStory[0].halfText + " click here to read full story";
                         full = todayStory[0].fullText;
                         half = todayStory[0].halfText;
                     }

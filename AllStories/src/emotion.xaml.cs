@@ -83,17 +83,17 @@ namespace AllStories
             });
             // The list is bound once here. Items added to the collection later appear without
             // binding again.
-            this.gridView2.ItemsSource = storyCollection;
+            this.storyList.ItemsSource = storyCollection;
 
 
 
         }
-        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        void Teaser_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new todayStory(half, full));
 
         }
-        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
 
@@ -116,7 +116,7 @@ namespace AllStories
                     var acn = await GetTodayStory();
                     if (acn.Count > 0)
                     {
-                        io2.Text = acn[0].halfText + " click here to read full story";
+                        teaserText.Text = acn[0].halfText + " click here to read full story";
                         // The tap handler passes these two fields to the full-story page, so it opens
                         // whatever the latest completed fetch stored.
                         full = acn[0].fullText;

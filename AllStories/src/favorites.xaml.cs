@@ -38,24 +38,24 @@ namespace AllStories
                 // shown at a time.
                 if (stories.Count > 0)
                 {
-                    gridView2.ItemsSource = stories;
-                txt2Q.IsVisible = false;
-                gridView2.IsVisible = true;
+                    storyList.ItemsSource = stories;
+                noFavoritesText.IsVisible = false;
+                storyList.IsVisible = true;
 
             }
                 else
                 {
-                txt2Q.IsVisible = true;
-                gridView2.IsVisible = false;
+                noFavoritesText.IsVisible = true;
+                storyList.IsVisible = false;
             }
           
         
         }
-        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        void Teaser_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new todayStory(half,full));
         }
-        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
         }
@@ -74,7 +74,7 @@ namespace AllStories
                     List<todayStory1> posts = await GetTodayStory();
                     if (posts.Count > 0)
                     {
-                        io2.Text = posts[0].halfText + " click here to read full story";
+                        teaserText.Text = posts[0].halfText + " click here to read full story";
                         // full and half stay empty strings until a fetch returns at least one story,
                         // so a tap before then opens the reading page with empty text.
                         full = posts[0].fullText;

@@ -117,7 +117,7 @@ namespace AllStories
             });
             // Items added to this ObservableCollection later would appear in the list without
             // resetting ItemsSource.
-            gridView2.ItemsSource = storyCollection;
+            storyList.ItemsSource = storyCollection;
         }
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
@@ -147,14 +147,14 @@ namespace AllStories
         /// teaser is tapped.
         /// </summary>
         string full = "", half = "";
-        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        void Teaser_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new todayStory(half,full));
         }
 
 
 
-        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
 
@@ -178,7 +178,7 @@ namespace AllStories
 
                     if (ss.Count > 0)
                     {
-                        io2.Text = ss[0].halfText + " click here to read full story";
+                        teaserText.Text = ss[0].halfText + " click here to read full story";
                         // full and half stay empty until this fetch completes, so a tap on the teaser
                         // before then opens todayStory with empty strings.
                         full = ss[0].fullText;

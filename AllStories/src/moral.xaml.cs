@@ -40,7 +40,7 @@ namespace AllStories
             storyCollection.Add(new mysterySories { index = 12, storyName = "The Shirt-Collar by Hans Christian Andersen" });
             storyCollection.Add(new mysterySories { index = 13, storyName = "The Wicked Prince by Hans Christian Andersen" });
             storyCollection.Add(new mysterySories { index = 14, storyName = "Work, Death and Sickness by Leo Tolstoy" });
-            gridView2.ItemsSource = storyCollection;
+            storyList.ItemsSource = storyCollection;
         }
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
@@ -54,12 +54,12 @@ namespace AllStories
             // Cleared so that the same story can be picked again.
             ((ListView)sender).SelectedItem = null;
         }
-        private void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        private void Teaser_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new todayStory(half,full));
 
         }
-        private void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        private void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
 
@@ -82,7 +82,7 @@ namespace AllStories
                     // Only the first node is used; with none, the label keeps its previous text.
                     if (s.Count > 0)
                     {
-                        io2.Text = s[0].halfText + " click here to read full story";
+                        teaserText.Text = s[0].halfText + " click here to read full story";
                         full = s[0].fullText;
                         half = s[0].halfText;
                     }

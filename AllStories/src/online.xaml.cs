@@ -30,7 +30,7 @@ namespace AllStories
         /// </summary>
         public online()
         {
-            // Must run before getData, because getData assigns gridView2.ItemsSource and gridView2
+            // Must run before getData, because getData assigns storyList.ItemsSource and storyList
             // exists only after InitializeComponent.
             InitializeComponent();
             // The returned task is not awaited, so the constructor returns at once and the list
@@ -44,7 +44,7 @@ namespace AllStories
         /// Tap handler for the "Today's Latest Story" header (mainstack). It opens the featured
         /// story modally.
         /// </summary>
-        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        void Teaser_Tapped(object sender, EventArgs e)
         {
             // Passes whatever half and full hold at the moment of the tap. These are the values
             // from the most recent OnAppearing, or empty strings if no fetch has finished yet.
@@ -54,7 +54,7 @@ namespace AllStories
         /// <summary>
         /// Tap handler for the add image in row 4. It opens the story posting page.
         /// </summary>
-        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        void UploadButton_Tapped(object sender, EventArgs e)
         {
             // The page opens as a modal. When it is closed, OnAppearing runs again here, which
             // re-reads today's story but does not reload the list.
@@ -86,10 +86,10 @@ namespace AllStories
                     {
                         // The label shows the summary followed by a fixed call to action. For example, a
                         // halfText of "A" is displayed as "A click here to read full story".
-                        io2.Text = sa[0].halfText + " click here to read full story";
+                        teaserText.Text = sa[0].halfText + " click here to read full story";
                         // Stored so the header tap can pass the full text to todayStory.
                         full = sa[0].fullText;
-                        // Stored separately from io2.Text, because the label holds the summary plus the
+                        // Stored separately from teaserText.Text, because the label holds the summary plus the
                         // appended prompt.
                         half = sa[0].halfText;
                     }
@@ -177,7 +177,7 @@ namespace AllStories
 
                     // The list is bound only after all items are added, so it appears all at once.
                     // This line is skipped if anything above throws.
-                    gridView2.ItemsSource = carouList1;
+                    storyList.ItemsSource = carouList1;
                 }
                 catch (Exception)
                 {
@@ -483,12 +483,12 @@ It was the librarian from down the street who salvaged my father’s papers. The
                 });
                 // The fallback is bound before the alert, so the single story is already listed
                 // when the user sees the warning.
-                gridView2.ItemsSource = carouList1;
+                storyList.ItemsSource = carouList1;
                 // Awaiting the alert keeps getData from finishing until the user dismisses it. The
                 // constructor does not wait for this.
                 await DisplayAlert("Alert", "No internet connectivity", "Ok");
             }
-            // The same instance that was bound to gridView2, so later changes to it would show in
+            // The same instance that was bound to storyList, so later changes to it would show in
             // the list.
             return carouList1;
         }

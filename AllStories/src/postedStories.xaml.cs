@@ -71,7 +71,7 @@ namespace AllStories
                             emailId = value.emailId
                         });
                     }
-                    gridView2.ItemsSource = poCollection;
+                    storyList.ItemsSource = poCollection;
                 }
                 catch (Exception)
                 {
@@ -88,12 +88,12 @@ namespace AllStories
         }
         string full = "";
         string half = "";
-        private void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        private void Teaser_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new todayStory(half, full));
         }
 
-        private void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        private void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
         }
@@ -124,7 +124,7 @@ namespace AllStories
                     // keeps its previous text.
                     if (items.Count > 0)
                     {
-                        io2.Text = items[0].halfText+ " click here to read full story";
+                        teaserText.Text = items[0].halfText+ " click here to read full story";
                         // The banner tap passes these to todayStory, so they stay empty until this load
                         // completes.
                         full = items[0].fullText;

@@ -39,15 +39,15 @@ namespace AllStories
             storyCollection.Add(new mysterySories { index = 9, storyName = "The Golden Touch" });
             storyCollection.Add(new mysterySories { index = 10, storyName = "The Pomegranate Seeds" });
             storyCollection.Add(new mysterySories { index = 11, storyName = "The Miraculous Pitcher" });
-            gridView2.ItemsSource = storyCollection;
+            storyList.ItemsSource = storyCollection;
         }
-        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        void Teaser_Tapped(object sender, EventArgs e)
         {
             // Before the fetch finishes, or while offline, half and full are still empty strings
             // and todayStory opens with them.
             Navigation.PushModalAsync(new todayStory(half, full));
         }
-        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
         }
@@ -68,7 +68,7 @@ namespace AllStories
                     List<todayStory1> st = await GetTodayStory();
                     if (st.Count > 0)
                     {
-                        io2.Text = st[0].halfText+ " click here to read full story";
+                        teaserText.Text = st[0].halfText+ " click here to read full story";
                         full = st[0].fullText;
                         half = st[0].halfText;
                     }

@@ -43,7 +43,7 @@ namespace AllStories
                 storyName = "In The Year 2889 by Jules Verne"
 
             });
-            gridView2.ItemsSource = storyCollection;
+            storyList.ItemsSource = storyCollection;
           
         }
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
@@ -59,11 +59,11 @@ namespace AllStories
             // Cleared so that the same story can be picked again.
             ((ListView)sender).SelectedItem = null;
         }
-        void OnTapGestureRecognizerTappedR(object sender, EventArgs e)
+        void Teaser_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new todayStory(half, full));
         }
-        void OnTapGestureRecognizerTappedq(object sender, EventArgs e)
+        void UploadButton_Tapped(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(new postStory());
         }
@@ -85,7 +85,7 @@ namespace AllStories
                     var data = await GetTodayStory();
                     if (data.Count > 0)
                     {
-                        io2.Text = data[0].halfText + " click here to read full story";
+                        teaserText.Text = data[0].halfText + " click here to read full story";
                         // Kept in fields so a tap on the banner before this finishes opens todayStory with
                         // empty strings.
                         full = data[0].fullText;
