@@ -29,7 +29,7 @@ namespace AllStories
         {
             // Each fetched record is copied field by field into a new audioStories, so only these
             // four fields reach the list.
-            var colectionOfAnimals = (await new FirebaseClient(App.FirebaseUrl)
+            return (await new FirebaseClient(App.FirebaseUrl)
                 .Child("audioStories")
                 .OnceAsync<audioStories>())
                 .Select(item => new audioStories
@@ -40,8 +40,6 @@ namespace AllStories
                    
                     timeSpan = item.Object.timeSpan
                 }).ToList();
-
-            return colectionOfAnimals;
         }
 
         void Teaser_Tapped(object sender, EventArgs args)
@@ -61,22 +59,21 @@ namespace AllStories
 
                 try
                 {
-                    var tnytContent = await GetTodayStory();
+                    var todayStory = await GetTodayStory();
 
 
                     // Only the first record under "todayStory" is used, if there is one; the query
                     // order decides which record counts as first.
-                    if (tnytContent.Count > 0)
+                    if (todayStory.Count > 0)
                     {
-                        teaserText.Text = tnytContent[0].halfText + " click here to read full story";
+                        teaserText.Text = todayStory[0].halfText + " click here to read full story";
                         // full and half start empty and are filled here, so a tap on the teaser before
                         // this load finishes opens todayStory with empty strings.
-                        full = tnytContent[0].fullText;
-                        half = tnytContent[0].halfText;
+                        full = todayStory[0].fullText;
+                        half = todayStory[0].halfText;
                     }
 
-                    var Details = await getStories();
-                    storyList.ItemsSource = Details;
+                    storyList.ItemsSource = await getStories();
                 }
                 catch (Exception)
                 {
@@ -98,7 +95,7 @@ namespace AllStories
 
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            var colectionOfAnimals = (await new FirebaseClient(App.FirebaseUrl)
+            return (await new FirebaseClient(App.FirebaseUrl)
                   .Child("todayStory")
                   .OnceAsync<todayStory1>())
                   .Select(item => new todayStory1
@@ -108,8 +105,6 @@ namespace AllStories
                      
                       index = item.Object.index
                   }).ToList();
-
-            return colectionOfAnimals;
         }
 
         /// <summary>

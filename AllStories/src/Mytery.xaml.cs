@@ -179,7 +179,7 @@ namespace AllStories
 
 		public async Task<List<todayStory1>> GetTodayStory()
 		{
-			var person = (await new FirebaseClient(App.FirebaseUrl)
+			return (await new FirebaseClient(App.FirebaseUrl)
 			  .Child("todayStory")
 			  .OnceAsync<todayStory1>())
 			  .Select(item => new todayStory1
@@ -188,7 +188,6 @@ namespace AllStories
 				  fullText = item.Object.fullText,
 				  index = item.Object.index
 			  }).ToList();
-			return person;
 		}
 
 		void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)

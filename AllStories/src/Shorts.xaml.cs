@@ -33,25 +33,23 @@ namespace AllStories
         protected override async void OnAppearing()
         {
             base.OnAppearing();
-            var isConnected = CrossConnectivity.Current.IsConnected;
-
-            if (isConnected)
+            if (CrossConnectivity.Current.IsConnected)
             {
                 mainstack.IsVisible = true;
                 try
                 {
                     // Runs on every appearance, including return from a modal page, so the featured
                     // story is fetched again each time the page shows.
-                    var t = await GetTodayStory();
+                    var todayStory = await GetTodayStory();
                     // Only the first record under "todayStory" is used; with none, the label keeps
                     // its previous text.
-                    if (t.Count > 0)
+                    if (todayStory.Count > 0)
                     {
-                        teaserText.Text = t[0].halfText + " click here to read full story";
+                        teaserText.Text = todayStory[0].halfText + " click here to read full story";
                         // full and half are set after the awaited fetch, so they keep their previous
                         // values until the fetch completes.
-                        full = t[0].fullText;
-                        half = t[0].halfText;
+                        full = todayStory[0].fullText;
+                        half = todayStory[0].halfText;
                     }
                 }
                 catch (Exception)
@@ -186,13 +184,13 @@ namespace AllStories
 
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            var todo = e.SelectedItem as mysterySories;
+            var story = e.SelectedItem as mysterySories;
             // Null when the selection is cleared, which also raises this event.
-            if (todo == null)
+            if (story == null)
             {
                 return;
             }
-            Navigation.PushModalAsync(new shortsmain(todo.index));
+            Navigation.PushModalAsync(new shortsmain(story.index));
             // Cleared so that the same story can be picked again.
             ((ListView)sender).SelectedItem = null;
         }

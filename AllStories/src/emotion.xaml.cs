@@ -113,14 +113,14 @@ namespace AllStories
                 {
                     // Only the first child under the node is shown, so the teaser shows the first
                     // entry returned; with none, the label keeps its previous text.
-                    var acn = await GetTodayStory();
-                    if (acn.Count > 0)
+                    var todayStory = await GetTodayStory();
+                    if (todayStory.Count > 0)
                     {
-                        teaserText.Text = acn[0].halfText + " click here to read full story";
+                        teaserText.Text = todayStory[0].halfText + " click here to read full story";
                         // The tap handler passes these two fields to the full-story page, so it opens
                         // whatever the latest completed fetch stored.
-                        full = acn[0].fullText;
-                        half = acn[0].halfText;
+                        full = todayStory[0].fullText;
+                        half = todayStory[0].halfText;
                     }
                 }
                 catch (Exception)

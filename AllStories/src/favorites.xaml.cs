@@ -69,16 +69,16 @@ namespace AllStories
                 this.mainstack.IsVisible = true;
                 try
                 {
-                    // posts[0] is whichever child the database returns first, not one picked by index
-                    // or date.
-                    List<todayStory1> posts = await GetTodayStory();
-                    if (posts.Count > 0)
+                    // todayStory[0] is whichever child the database returns first, not one picked by
+                    // index or date.
+                    List<todayStory1> todayStory = await GetTodayStory();
+                    if (todayStory.Count > 0)
                     {
-                        teaserText.Text = posts[0].halfText + " click here to read full story";
+                        teaserText.Text = todayStory[0].halfText + " click here to read full story";
                         // full and half stay empty strings until a fetch returns at least one story,
                         // so a tap before then opens the reading page with empty text.
-                        full = posts[0].fullText;
-                        half = posts[0].halfText;
+                        full = todayStory[0].fullText;
+                        half = todayStory[0].halfText;
                     }
                 }
                 catch (Exception)
@@ -110,7 +110,7 @@ namespace AllStories
 
             // Only three fields are copied from each snapshot; every other property of todayStory1
             // keeps its default value.
-            var postedList = items.Select(item => new todayStory1
+            return items.Select(item => new todayStory1
             {
                
                 // Map the database object structure to our item object 
@@ -122,7 +122,7 @@ namespace AllStories
 
             })
 
-               .ToList(); return postedList;
+               .ToList();
         }
 
         async void ToolBar_Clicked(object sender, EventArgs e)

@@ -174,15 +174,15 @@ namespace AllStories
                 {
                     // Only the first returned record is shown; with none, the label keeps its
                     // previous text.
-                    List<todayStory1> ss = await GetTodayStory();
+                    List<todayStory1> todayStory = await GetTodayStory();
 
-                    if (ss.Count > 0)
+                    if (todayStory.Count > 0)
                     {
-                        teaserText.Text = ss[0].halfText + " click here to read full story";
+                        teaserText.Text = todayStory[0].halfText + " click here to read full story";
                         // full and half stay empty until this fetch completes, so a tap on the teaser
                         // before then opens todayStory with empty strings.
-                        full = ss[0].fullText;
-                        half = ss[0].halfText;
+                        full = todayStory[0].fullText;
+                        half = todayStory[0].halfText;
                     }
                 }
                 catch (Exception)

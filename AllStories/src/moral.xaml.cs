@@ -78,13 +78,13 @@ namespace AllStories
                 {
                     // Awaiting the fetch lets the page render first; full and half stay empty until it
                     // completes, so an early tap opens todayStory with empty text.
-                    var s= await GetTodayStory();
+                    var todayStory = await GetTodayStory();
                     // Only the first node is used; with none, the label keeps its previous text.
-                    if (s.Count > 0)
+                    if (todayStory.Count > 0)
                     {
-                        teaserText.Text = s[0].halfText + " click here to read full story";
-                        full = s[0].fullText;
-                        half = s[0].halfText;
+                        teaserText.Text = todayStory[0].halfText + " click here to read full story";
+                        full = todayStory[0].fullText;
+                        half = todayStory[0].halfText;
                     }
                 }
                 catch (Exception)
@@ -109,7 +109,7 @@ namespace AllStories
         /// </summary>
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            var items = (await new FirebaseClient(App.FirebaseUrl)
+            return (await new FirebaseClient(App.FirebaseUrl)
       .Child("todayStory")
       .OnceAsync<todayStory1>()).Select(item =>
       new todayStory1
@@ -118,8 +118,6 @@ namespace AllStories
           halfText = item.Object.halfText,
           index = item.Object.index
       }).ToList();
-
-            return items;
         }
     }
 }

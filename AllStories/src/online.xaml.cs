@@ -80,18 +80,18 @@ namespace AllStories
                 {
                     // Takes element 0 of whatever the node returns. The order comes from the
                     // database's key ordering, not from the index field.
-                    var sa = await GetTodayStory();
+                    var todayStory = await GetTodayStory();
                     // With no element, the label keeps its previous text.
-                    if (sa.Count > 0)
+                    if (todayStory.Count > 0)
                     {
                         // The label shows the summary followed by a fixed call to action. For example, a
                         // halfText of "A" is displayed as "A click here to read full story".
-                        teaserText.Text = sa[0].halfText + " click here to read full story";
+                        teaserText.Text = todayStory[0].halfText + " click here to read full story";
                         // Stored so the header tap can pass the full text to todayStory.
-                        full = sa[0].fullText;
+                        full = todayStory[0].fullText;
                         // Stored separately from teaserText.Text, because the label holds the summary plus the
                         // appended prompt.
-                        half = sa[0].halfText;
+                        half = todayStory[0].halfText;
                     }
                 }
                 catch (Exception)
@@ -121,7 +121,7 @@ namespace AllStories
         {
             // Each record is copied into a new todayStory1, so callers get plain objects instead
             // of the Firebase wrapper items with their keys.
-            var todayStory = (await firebase
+            return (await firebase
                 .Child("todayStory")
                 .OnceAsync<todayStory1>()).Select(item => new todayStory1
                 {
@@ -129,8 +129,6 @@ namespace AllStories
                     halfText = item.Object.halfText,
                     index = item.Object.index
                 }).ToList();
-            // The list can be empty; the caller checks the count.
-            return todayStory;
         }
         /// <summary>
         /// Loads all stories under the "books" node into the list view. When offline, it shows a
@@ -140,7 +138,7 @@ namespace AllStories
         {
             // A new collection is built on each call. When there is no connection, or the read
             // throws, it is returned empty.
-            ObservableCollection<books> carouList1 = new ObservableCollection<books>();
+            ObservableCollection<books> bookCollection = new ObservableCollection<books>();
             // This connectivity check is separate from the one in OnAppearing, and the two can
             // disagree if the state changes in between.
             if (CrossConnectivity.Current.IsConnected)
@@ -167,7 +165,7 @@ namespace AllStories
                         // Each item gets a fresh books object with the same three fields, so the
                         // collection does not share instances with the list built by the LINQ
                         // projection.
-                        carouList1.Add(new books()
+                        bookCollection.Add(new books()
                         {
                             index = item.index,
                             halfText = item.halfText,
@@ -177,7 +175,7 @@ namespace AllStories
 
                     // The list is bound only after all items are added, so it appears all at once.
                     // This line is skipped if anything above throws.
-                    storyList.ItemsSource = carouList1;
+                    storyList.ItemsSource = bookCollection;
                 }
                 catch (Exception)
                 {
@@ -189,7 +187,7 @@ namespace AllStories
                 // Offline fallback: one bundled story with index "0". Its index parses to 0 when
                 // opened in onlineMain. It stays in the list only until the page is rebuilt,
                 // because getData is not called again when the connection returns.
-                carouList1.Add(new books()
+                bookCollection.Add(new books()
                 {
                     index = "0",
                     halfText = "The Bloodline of Alkanas(Cynthia Ozick, Harper’s, 2013)",
@@ -483,14 +481,14 @@ It was the librarian from down the street who salvaged my father’s papers. The
                 });
                 // The fallback is bound before the alert, so the single story is already listed
                 // when the user sees the warning.
-                storyList.ItemsSource = carouList1;
+                storyList.ItemsSource = bookCollection;
                 // Awaiting the alert keeps getData from finishing until the user dismisses it. The
                 // constructor does not wait for this.
                 await DisplayAlert("Alert", "No internet connectivity", "Ok");
             }
             // The same instance that was bound to storyList, so later changes to it would show in
             // the list.
-            return carouList1;
+            return bookCollection;
         }
 
         /// <summary>

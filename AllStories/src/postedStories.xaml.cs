@@ -22,7 +22,7 @@ namespace AllStories
         public async Task<List<postedStory>> getStories()
         {
             // Reads every child under postedStory in one request, with no paging.
-            var fetchStories = (await new FirebaseClient
+            return (await new FirebaseClient
             (App.FirebaseUrl)
                 .Child("postedStory")
                 .OnceAsync<postedStory>()).Select(item =>
@@ -34,7 +34,6 @@ namespace AllStories
                     ownerName = item.Object.ownerName,
                     emailId = item.Object.emailId
                 }).ToList();
-            return fetchStories;
         }
         ObservableCollection<postedStory> poCollection = new ObservableCollection<postedStory>();
         /// <summary>
@@ -146,7 +145,7 @@ namespace AllStories
         }
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            var fetchStory = (await new FirebaseClient
+            return (await new FirebaseClient
               (App.FirebaseUrl)
               .Child("todayStory")
               .OnceAsync<todayStory1>()).Select(item =>
@@ -156,8 +155,6 @@ namespace AllStories
                   halfText = item.Object.halfText,
                   index = item.Object.index
               }).ToList();
-
-            return fetchStory;
         }
     }
 }

@@ -65,12 +65,12 @@ namespace AllStories
                 {
                     // Only the first record under "todayStory" is shown; with none, the label keeps
                     // its previous text.
-                    List<todayStory1> st = await GetTodayStory();
-                    if (st.Count > 0)
+                    List<todayStory1> todayStory = await GetTodayStory();
+                    if (todayStory.Count > 0)
                     {
-                        teaserText.Text = st[0].halfText+ " click here to read full story";
-                        full = st[0].fullText;
-                        half = st[0].halfText;
+                        teaserText.Text = todayStory[0].halfText+ " click here to read full story";
+                        full = todayStory[0].fullText;
+                        half = todayStory[0].halfText;
                     }
                 }
                 catch (Exception)
@@ -102,12 +102,12 @@ namespace AllStories
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             // Selection fires again when it is cleared; SelectedItem is then null.
-            var item3 = e.SelectedItem as mysterySories;
-            if (item3 == null)
+            var story = e.SelectedItem as mysterySories;
+            if (story == null)
             {
                 return;
             }
-            Navigation.PushModalAsync(new classicMain(item3.index));
+            Navigation.PushModalAsync(new classicMain(story.index));
             // Cleared so that the same story can be picked again.
             ((ListView)sender).SelectedItem = null;
         }

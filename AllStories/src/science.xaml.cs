@@ -49,13 +49,13 @@ namespace AllStories
         void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
 
         {
-            var text = e.SelectedItem as mysterySories;
+            var story = e.SelectedItem as mysterySories;
             // SelectedItem is null when the selection is cleared, which also raises this event.
-            if (text == null)
+            if (story == null)
             {
                 return;
             }
-            Navigation.PushModalAsync(new scienceMain(text.index));
+            Navigation.PushModalAsync(new scienceMain(story.index));
             // Cleared so that the same story can be picked again.
             ((ListView)sender).SelectedItem = null;
         }
@@ -114,7 +114,7 @@ namespace AllStories
         /// </summary>
         public async Task<List<todayStory1>> GetTodayStory()
         {
-            var todayStoryC = (await new FirebaseClient(App.FirebaseUrl)
+            return (await new FirebaseClient(App.FirebaseUrl)
                           .Child("todayStory")
                           .OnceAsync<todayStory1>()).Select(item => new todayStory1
                           {
@@ -123,7 +123,6 @@ namespace AllStories
                               index = item.Object.index
 
                           }).ToList();
-            return todayStoryC;
         }
 	}
 }
