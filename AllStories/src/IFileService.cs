@@ -8,15 +8,15 @@ namespace AllStories
         bool checkFileExist(string fileName);
       
         /// <summary>
-        /// Stores both the short and full versions under one file name.
+        /// Stores both the short and full versions in one new file of the folder.
         /// </summary>
-        void CreateFile(string fileName, string half, string full);
+        void CreateFile(string folderName, string half, string full);
 
        
         /// <summary>
         /// Returns an observable collection so bound lists can follow changes.
         /// </summary>
-        ObservableCollection<todayStory1> ReadFiles(string fileName);
+        ObservableCollection<todayStory1> ReadFiles(string folderName);
 
         void createFolder(string folderName);
 

@@ -22,7 +22,7 @@ namespace AllStories
         private async void Btn1_Clicked(object sender, EventArgs e)
         {
                 // Saves the short version with whatever the label currently shows as the full
-                // text; the file name is passed as a fixed literal.
+                // text; the folder name is passed as a fixed literal.
                 DependencyService.Get<IFileService>().CreateFile("storyBook_dalnovanOHQFDINRE185936586", half1,txt1.Text);
                 await DisplayAlert("Done", "you can find this story in Favorites Section", "Ok");
         }

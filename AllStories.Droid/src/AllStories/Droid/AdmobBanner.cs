@@ -17,8 +17,7 @@ public class AdmobBanner : ViewRenderer<AdmobBannerView,AdView> {
 				AdUnitId = "ca-app-pub-0000000000000000/0000000000"
 			};
 
-			var requestbuilder = new AdRequest.Builder ();
-			adView.LoadAd (requestbuilder.Build ());
+			adView.LoadAd (new AdRequest.Builder ().Build ());
 			SetNativeControl (adView);
 		}
 	}

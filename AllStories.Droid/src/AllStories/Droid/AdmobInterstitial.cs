@@ -20,14 +20,12 @@ namespace AllStories.Droid
 		/// </summary>
 		public void Show(string adUnit)
 		{
-			var context = Android.App.Application.Context;
-        	_ad = new InterstitialAd(context);
+        	_ad = new InterstitialAd(Android.App.Application.Context);
             _ad.AdUnitId = adUnit;
             var listener = new InterstitialAdListener(_ad);
             listener.OnAdLoaded();
             _ad.AdListener = listener;
-            var requestbuilder = new AdRequest.Builder();
-            _ad.LoadAd(requestbuilder.Build());
+            _ad.LoadAd(new AdRequest.Builder().Build());
 		}
 	}
 

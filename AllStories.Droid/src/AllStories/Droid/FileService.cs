@@ -10,35 +10,29 @@ public class FileService : IFileService {
 	{
 	}
 
-	public bool checkFileExist (string url) {
-		var exist = false;
+	public bool checkFileExist (string fileName) {
 		string documentsPath = System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments);
-		string localFilename = Path.Combine (documentsPath, url);
-		if (File.Exists (localFilename)) {
-			exist = true;
-		} else {
-			exist = false;
-		}
-		return exist;
+		string localFilename = Path.Combine (documentsPath, fileName);
+		return File.Exists (localFilename);
 	}
 
 	/// <summary>
 	/// Writes nothing unless createFolder has made the folder.
 	/// </summary>
-	public void CreateFile (string url1, string half, string full) {
-		var path1 = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments), url1);
-		if (Directory.Exists (path1)) { // If folder found
+	public void CreateFile (string folderName, string half, string full) {
+		var folderPath = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments), folderName);
+		if (Directory.Exists (folderPath)) { // If folder found
 			System.Random rnd = new System.Random ();
 			// Next(1, 10000) yields 1 to 9999; a number already taken is passed over for the next
 			// one, so each story gets a file of its own.
 			int number = rnd.Next (1, 10000);
-			while (File.Exists (Path.Combine (path1, "story_book" + number + ".txt"))) {
+			while (File.Exists (Path.Combine (folderPath, "story_book" + number + ".txt"))) {
 				number++;
 			}
-			string filename1 = Path.Combine (path1, "story_book" + number.ToString () + ".txt");
+			string filePath = Path.Combine (folderPath, "story_book" + number + ".txt");
 
 			// Create a file to write to.
-			using (StreamWriter outputFile = new StreamWriter (filename1, true)) {
+			using (StreamWriter outputFile = new StreamWriter (filePath, true)) {
 				// '[' separates the two parts.
 				outputFile.Write (half + "[" + full);
 			}
@@ -46,16 +40,14 @@ public class FileService : IFileService {
 		}
 	}
 
-	public ObservableCollection <todayStory1> ReadFiles (string url1) {
+	public ObservableCollection <todayStory1> ReadFiles (string folderName) {
 		ObservableCollection <todayStory1> stories = new ObservableCollection <todayStory1>();
-		var path1 = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments), url1);
-		if (Directory.Exists (path1)) { // If folder found
+		var folderPath = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments), folderName);
+		if (Directory.Exists (folderPath)) { // If folder found
 
-			var all_files = Directory.EnumerateFiles (path1);
+			var all_files = Directory.EnumerateFiles (folderPath);
 			foreach (var f in all_files) {
-				// f is already a full path, so Combine returns it unchanged.
-				var combined_path = Path.Combine (path1, f);
-				using (StreamReader reader = new StreamReader (combined_path)) {
+				using (StreamReader reader = new StreamReader (f)) {
 					var file_read = reader.ReadToEnd ();
 					var arr = file_read.Split (new [] { '[' }, 2);
 					// Text before the first '[' is halfText and all after it is fullText; a
@@ -69,11 +61,9 @@ public class FileService : IFileService {
 	}
 
 	public void createFolder (string folderName) {
-		var path1 = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments), folderName);
-		if (!System.IO.Directory.Exists (path1)) {
-			string documentsPath = System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments);
-			string localFilename = Path.Combine (documentsPath, folderName);
-			System.IO.Directory.CreateDirectory (localFilename);
+		var folderPath = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.MyDocuments), folderName);
+		if (!System.IO.Directory.Exists (folderPath)) {
+			System.IO.Directory.CreateDirectory (folderPath);
 		}
 	}
 }
