@@ -20,7 +20,7 @@ namespace AllStories
             // entry.
             return Regex.IsMatch(emailText.Text, @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", RegexOptions.IgnoreCase);
         }
-        private async void Post_Clicked(object sender, EventArgs e)
+        private async void PostButton_Clicked(object sender, EventArgs e)
         {
             // This check runs first so the email regex never receives null.
             if (string.IsNullOrEmpty(authorNameText.Text) || string.IsNullOrEmpty(ownerNameText.Text) || string.IsNullOrEmpty(emailText.Text) || string.IsNullOrEmpty(titleText.Text) || string.IsNullOrEmpty(storyText.Text))
@@ -55,7 +55,7 @@ namespace AllStories
 
         }
 
-        private async void Cancel_Clicked(object sender, EventArgs e)
+        private async void CancelButton_Clicked(object sender, EventArgs e)
         {
             await Navigation.PopModalAsync();
         }
